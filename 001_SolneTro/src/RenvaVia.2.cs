@@ -1,0 +1,326 @@
+using System;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using SolneTro.Properties;
+using Microsoft.Office.Core;
+using Office = Microsoft.Office.Core;
+
+namespace SolneTro
+{
+	#region RenvaVia
+	/// <summary>
+	/// Ept共通のMenu&amp;Toolbar制御クラス
+	/// </summary>
+	internal abstract class RenvaVia
+	{
+		//--------------------------------------------------
+		//	メンバ変数
+		//--------------------------------------------------
+		protected IGarraRiaButton m_PrintButton;				// [印刷ボタン]对象
+		protected IGarraRiaButton m_NewPaperButton;				// [新規用紙作成ボタン]
+		protected IGarraRiaPopupMenu m_SettingPopup;			// [環境設定・ヘルプ]ボタン
+		protected IGarraRiaPopupMenuItem	m_EnvironmentSettingButton;	// [環境設定ダイアログ]
+		protected IGarraRiaPopupMenuItem	m_HelpButton;				// [ヘルプ]
+		protected IGarraRiaPopupMenuItem	m_VersionButton;			// [バージョン情報]
+		protected	OfficeApp		m_OfficeApp;
+
+		//--------------------------------------------------
+		//	Реализация абстрактных методов
+		//--------------------------------------------------
+		// アップキャスト用
+		protected abstract IGarraRiaButton CreateButtonControl(string ControlID);
+		// アップキャスト用
+		protected abstract IGarraRiaPopupMenu CreatePopupMenuControl(string ControlID);
+		// アップキャスト用
+		protected abstract IGarraRiaPopupMenuItem CreatePopupMenuItemControl(string ControlID, IGarraRiaPopupMenu parent);
+
+		// [印刷ボタン]を作成（部分はデザインに関わるところだけ）
+		protected abstract stdole.IPictureDisp GetPrintingButtonImage();
+		// Click時のイベント登録
+		protected abstract void OnRegisterPrintClick(IGarraRiaControlBase item);
+
+		// [新規用紙作成ボタン]を作成（部分はデザインに関わるところだけ）
+		protected abstract stdole.IPictureDisp GetNewPaperButtonImage();
+		// [新規用紙作成ボタン]ボタンクリック時のイベント登録
+		protected abstract void OnRegisterNewPaperClick(IGarraRiaControlBase item);
+
+		// [環境設定・ヘルプ]の[環境設定]ボタンクリック時のイベント登録
+		protected abstract void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item);
+		// [環境設定・ヘルプ]の[ヘルプ]ボタンクリック時のイベント登録
+		protected abstract void OnRegisterHelpClick(IGarraRiaControlBase item);
+		// [環境設定・ヘルプ]の[バージョン情報]ボタンクリック時のイベント登録
+		protected abstract void OnRegisterVersionClick(IGarraRiaControlBase item);
+
+		// 全コントロールの表示更新
+		protected abstract void UpdateAllControls();
+
+		//--------------------------------------------------
+		//	初期化処理
+		//--------------------------------------------------
+		public RenvaVia(OfficeApp app)
+		{
+			m_OfficeApp = app;
+		}
+		public virtual bool Initialize()
+		{
+			m_OfficeApp.Initialize();
+
+			return true;
+		}
+
+		public virtual void UnInitialize()
+		{
+			if (m_OfficeApp != null)
+				m_OfficeApp.UnInitialize();
+		}
+
+		/// <summary>
+		/// The subclass Create methods register each item by ControlID, so the ids used here must
+		/// all differ.
+		/// </summary>
+		protected void InitializeCommonComponent()
+		{
+			// [印刷ボタン]
+			m_PrintButton = CreateButtonControl(Resources.ID_PRINT_BUTTON);
+			m_PrintButton.Label = Resources.IDS_CAPTION_PRINT_BUTTON;
+			m_PrintButton.TooltipText = Resources.IDS_TOOLTIP_PRINT_BUTTON;
+			m_PrintButton.Style = MsoButtonStyle.msoButtonIconAndCaption;
+			m_PrintButton.Image = GetPrintingButtonImage();
+			m_PrintButton.MaskImage = PictureHandler.ImageToPictureDisp(Resources.IDB_PrintingMask);
+			OnRegisterPrintClick(m_PrintButton);
+
+			// [新規用紙作成ボタン]
+			if (m_OfficeApp.ApplicationType != OfficeApp.AppType.Excel)
+			{
+				// Excel gets no new-page button, so m_NewPaperButton stays null there.
+				m_NewPaperButton = CreateButtonControl(Resources.ID_NEW_PAPER_BUTTON);
+				m_NewPaperButton.Label = Resources.IDS_CAPTION_NEW_PAPER_BUTTON;
+				m_NewPaperButton.TooltipText = Resources.IDS_TOOLTIP_NEW_PAPER_BUTTON;
+				m_NewPaperButton.Style = MsoButtonStyle.msoButtonIconAndCaption;
+				m_NewPaperButton.Image = GetNewPaperButtonImage();
+				m_NewPaperButton.MaskImage = PictureHandler.ImageToPictureDisp(Resources.IDB_NewPaperMask);
+				OnRegisterNewPaperClick(m_NewPaperButton);
+			}
+
+			// [環境設定・ヘルプ]
+			m_SettingPopup = CreatePopupMenuControl(Resources.ID_SETTING_POPUP);
+			m_SettingPopup.Label = Resources.IDS_CAPTION_SETTING_POPUP;
+
+			// [環境設定ダイアログ]
+			m_EnvironmentSettingButton = CreatePopupMenuItemControl(Resources.ID_ENVIRONMENT_BUTTON, m_SettingPopup);
+			m_EnvironmentSettingButton.Label = Resources.IDS_CAPTION_ENVIRONMENT_BUTTON;
+			OnRegisterEnvironmentSettingClick(m_EnvironmentSettingButton);
+
+			// [ヘルプ]
+			m_HelpButton = CreatePopupMenuItemControl(Resources.ID_HELP_BUTTON, m_SettingPopup);
+			m_HelpButton.Label = Resources.IDS_CAPTION_HELP_BUTTON;
+			m_HelpButton.Style = MsoButtonStyle.msoButtonCaption;
+			OnRegisterHelpClick(m_HelpButton);
+
+			// [バージョン情報]
+			m_VersionButton = CreatePopupMenuItemControl(Resources.ID_VERSION_BUTTON, m_SettingPopup);
+			m_VersionButton.Label = Resources.IDS_CAPTION_VERSION_BUTTON;
+			m_VersionButton.Style = MsoButtonStyle.msoButtonCaption;
+			OnRegisterVersionClick(m_VersionButton);
+		}
+		
+		#region コントロールテキスト
+		/// <summary>
+		/// Returns true only on Office 2003 when the icon-title font is Meiryo, under either its
+		/// Japanese or English name.
+		/// </summary>
+		private bool IsControlLarge()
+		{
+			bool bRv = false;
+
+			if (m_OfficeApp.Version == OfficeApp.OfficeVersion.Office2003)
+			{
+				System.Drawing.Font dialogFont = System.Drawing.SystemFonts.IconTitleFont;
+
+				if (dialogFont.Name == "メイリオ" || dialogFont.Name == "Meiryo")
+					bRv = true;
+			}
+
+			return bRv;
+		}
+		#endregion
+
+		#region OnClick_PrintButton
+		protected void OnClickPrintButtonCommon(string ControlID)
+		{
+			// バージョンチェック
+			PlugInDataManager.SingletonPlugInDataManager.CheckPicVersion();
+
+			// Set by CheckBeforePrinting when it has already shown a message, so the fallback
+			// page-range message is skipped.
+			bool bErrMesDisplayed = false;	// エラー表示されたかどうか
+
+			// / 印刷前チェック（メモリ，デフォルトプリンタ，ページ範囲，文書サイズ）
+			if (m_OfficeApp.CheckBeforePrinting(ref bErrMesDisplayed))
+			{
+				// ドキュメント用紙サイズチェック
+				if (m_OfficeApp.IsPrintableSize())
+				{
+					// 印刷ダイアログ(Eptプリントダイアログ)
+					try
+					{
+						// A new dialog for each click, disposed on close. Any exception goes to
+						// the generic error display.
+						using (PrintDlg PrintDlg = new PrintDlg(m_OfficeApp))
+						{
+							PrintDlg.ShowDialog();
+						}
+					}
+					catch
+					{
+						// Выдает сообщение об ошибке (т.к. невозможно продолжить, то надстройка заканчивается)
+						PlugInCommon.DispUnknownError(3);
+					}
+				}
+				else
+				{
+					// プリント不能サイズ
+					MessageBox.Show(Resources.IDS_ERRMES_DOCMENT_SIZE
+						, Resources.IDS_PLUGIN_NAME
+						, MessageBoxButtons.OK
+						, MessageBoxIcon.Error );
+				}
+			}
+			else
+			{
+				// If no message has been displayed yet, display it
+				if (!bErrMesDisplayed)
+					MessageBox.Show(Resources.IDS_ERRMES_PAGE_RANGE
+						, Resources.IDS_PLUGIN_NAME
+						, MessageBoxButtons.OK
+						, MessageBoxIcon.Error );
+			}
+		}
+		#endregion
+
+		#region クリック時の処理
+		protected static stdole.IPictureDisp GetPrintingImage()
+		{
+			return GetImage(Resources.IDI_Printing, 16);
+		}
+
+		protected static stdole.IPictureDisp GetPrintingImageLarge()
+		{
+			return GetImage(Resources.IDI_Printing, 32);
+		}
+
+		protected static stdole.IPictureDisp GetNewPaperImage()
+		{
+			return GetImage(Resources.IDI_NewPaper, 16);
+		}
+
+		protected static stdole.IPictureDisp GetNewPaperImageLarge()
+		{
+			return GetImage(Resources.IDI_NewPaper, 32);
+		}
+
+		/// <summary>
+		/// Takes the size from the icon resource closest to nIconSize, for example 16 or 32.
+		/// </summary>
+		protected static stdole.IPictureDisp GetImage(
+			System.Drawing.Icon icon_resource, int nIconSize)
+		{
+			System.Drawing.Icon icon_image = null;
+
+			icon_image = new System.Drawing.Icon(icon_resource, nIconSize, nIconSize);
+
+			if (icon_image == null)
+				return null;
+			else
+				return PictureHandler.IconToPictureDisp(icon_image);
+		}
+
+		/// <summary>
+		/// The PIC version is rechecked before every new-page dialog.
+		/// </summary>
+		protected void OnClickNewPaperCommon(string ControlID)
+		{
+			// バージョンチェック
+			PlugInDataManager.SingletonPlugInDataManager.CheckPicVersion();
+
+			// Диалог создания нового листа。
+			try
+			{
+				using (CreateNewPaperDlg createNewPaperdlg = new CreateNewPaperDlg(m_OfficeApp))
+				{
+					createNewPaperdlg.ShowDialog();
+				}
+			}
+			catch
+			{
+				// Выдает сообщение об ошибке (т.к. невозможно продолжить, то надстройка заканчивается)
+				PlugInCommon.DispUnknownError(4);
+			}
+		}
+
+		protected static void OnClickEnvironmentSettingButtonCommon(string ControlID)
+		{
+			// Настройки диалога 環境設定ダイアログ設定画面。
+			try
+			{
+				using (EnvironmentSettingDlg environmentSettingDlg = new EnvironmentSettingDlg())
+				{
+					environmentSettingDlg.ShowDialog();
+				}
+			}
+			catch
+			{
+				// Выдает сообщение об ошибке (т.к. невозможно продолжить, то надстройка заканчивается)
+				PlugInCommon.DispUnknownError(5);
+			}
+		}
+
+		protected static void OnClickHelpButtonCommon(string ControlID)
+		{
+			bool bHelpFileExists = true;
+			// Если существует файл помощи, то вывести справку
+			try
+			{
+				// Вывести справку, когда файл помощи доступен
+				bHelpFileExists = (File.Exists(PlugInCommon.GetHelpFilePath()));
+
+				if (bHelpFileExists)
+				{
+					Help.ShowHelp(null, PlugInCommon.GetHelpFilePath());
+				}
+			}
+			// При ошибке считать, что файла помощи нет
+			catch
+			{
+				bHelpFileExists = false;
+			}
+
+			// Если файл помощи не существует, то выводится сообщение об ошибке
+			if (!bHelpFileExists)
+			{
+				// Выдает сообщение об ошибке (т.к. невозможно продолжить, то надстройка заканчивается)
+				PlugInCommon.DispUnknownError(6);
+			}
+		}
+
+		protected static void OnClickVersionButtonCommon(string ControlID)
+		{
+			// バージョン情報ダイアログ
+			try
+			{
+				using (VersionDlg versionDlg = new VersionDlg())
+				{
+					versionDlg.ShowDialog();
+				}
+			}
+			catch
+			{
+				// Выдает сообщение об ошибке (т.к. невозможно продолжить, то надстройка заканчивается)
+				PlugInCommon.DispUnknownError(7);
+			}
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,222 @@
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+using SolneTro.Properties;
+
+namespace SolneTro
+{
+	internal class RibbonManager : RenvaVia
+	{
+		//--------------------------------------------------
+		//	変数
+		//--------------------------------------------------
+		private	Microsoft.Office.Core.IRibbonUI	m_MyRibbon	= null;		// 保存
+		/// <summary>
+		/// Keyed by ribbon control id, because the ribbon callbacks look controls up by
+		/// IRibbonControl.Id. Adding a duplicate id throws.
+		/// </summary>
+		private	Dictionary<string, RibbonControlBase>	m_AllRibbonItems;					// Коллекция GARVENEX
+		private	RibbonTabItem	m_RibbonTab;						// タブ
+		private	RibbonGroupItem	m_RibbonGroup_Print;				// コントロールグループ（印刷）
+		private	RibbonGroupItem	m_RibbonGroup_NewPaper;				// コントロールグループ（新規用紙作成）
+		private	RibbonGroupItem	m_RibbonGroup_Env;					// コントロールグループ（環境設定・ヘルプ）
+
+		internal	Dictionary<string, RibbonControlBase>	RibbonItems
+		{
+			get{	return	m_AllRibbonItems;	}
+		}
+
+		//--------------------------------------------------
+		//	コンストラクタ
+		//--------------------------------------------------
+		public RibbonManager(OfficeApp app) : base(app)
+		{
+		}
+
+		//--------------------------------------------------
+		//	初期化処理
+		//--------------------------------------------------
+		/// <summary>Логика Ribbon.</summary>
+		public override bool Initialize()
+		{
+			// The ribbon callbacks need the saved IRibbonUI, so initialization is refused until
+			// OnLoad has stored it.
+			if (m_MyRibbon == null)
+			{
+				// メモ：アドインの初期化は、リボンのonLoad実行後に行う。
+				return false;
+			}
+
+			// 基本処理
+			if (!base.Initialize())
+				return false;
+
+			// ユーザー定義タブ
+			m_AllRibbonItems = new Dictionary<string,RibbonControlBase>();
+
+			// タブ
+			m_RibbonTab = new RibbonTabItem(Resources.ID_RIBBON_TAB, m_MyRibbon);
+			m_RibbonTab.Label	= Resources.IDS_PLUGIN_NAME;
+			// The dictionary is created just above, so every item added from here on is
+			// registered.
+			AddRibbonItem(m_RibbonTab);
+
+			// コントロールグループ（印刷）
+			m_RibbonGroup_Print = new RibbonGroupItem(Resources.ID_RIBBON_PRINT_GROUP, m_MyRibbon);
+			m_RibbonGroup_Print.Label = Resources.IDS_RIBBON_PRINT_GROUP;
+			AddRibbonItem(m_RibbonGroup_Print);
+
+			// コントロールグループ（新規用紙作成）
+			if (m_OfficeApp.ApplicationType != OfficeApp.AppType.Excel)
+			{
+				m_RibbonGroup_NewPaper = new RibbonGroupItem(Resources.ID_RIBBON_NEWPAPER_GROUP, m_MyRibbon);
+				m_RibbonGroup_NewPaper.Label = Resources.IDS_RIBBON_NEWPAPER_GROUP;
+				AddRibbonItem(m_RibbonGroup_NewPaper);
+			}
+
+			// コントロールグループ（環境設定・ヘルプ）
+			m_RibbonGroup_Env = new RibbonGroupItem(Resources.ID_RIBBON_ENV_GROUP, m_MyRibbon);
+			m_RibbonGroup_Env.Label = Resources.IDS_RIBBON_ENV_GROUP;
+			AddRibbonItem(m_RibbonGroup_Env);
+
+			// 共通基本処理
+			InitializeCommonComponent();
+			// 環境設定ボタン（Только Popup-меню).
+			m_EnvironmentSettingButton.Image = PictureHandler.IconToPictureDisp(
+				Resources.IDI_Setting);
+
+			// リボン用の文言に変更
+			m_PrintButton.Label = Resources.IDS_CAPTION_PRINT_BUTTON_2007;
+			// Null in Excel, where InitializeCommonComponent does not create this button.
+			if (m_NewPaperButton != null)
+				m_NewPaperButton.Label = Resources.IDS_CAPTION_NEW_PAPER_BUTTON_2007;
+
+			return true;
+		}
+
+		/// <summary>
+		/// Before Initialize creates the dictionary, items are silently not recorded.
+		/// </summary>
+		private void AddRibbonItem(RibbonControlBase item)
+		{
+			if (m_AllRibbonItems != null)
+				m_AllRibbonItems.Add(item.ControlID, item);
+		}
+
+		public void SaveRibbonInstance(Microsoft.Office.Core.IRibbonUI ribbon)
+		{
+			m_MyRibbon = ribbon;
+		}
+
+		/// <summary>Логика CreateButtonControl.</summary>
+		protected override IGarraRiaButton CreateButtonControl(string ControlID)
+		{
+			// Registration happens at creation, so the ribbon callbacks can resolve the control as
+			// soon as it exists.
+			RibbonButtonItem buttonItem = new RibbonButtonItem(ControlID, m_MyRibbon);
+			AddRibbonItem(buttonItem);
+			return buttonItem;
+		}
+		/// <summary>Логика CreatePopupMenuControl.</summary>
+		protected override IGarraRiaPopupMenu CreatePopupMenuControl(string ControlID)
+		{
+			RibbonPopupMenu popupControl = new RibbonPopupMenu(ControlID, m_MyRibbon);
+			AddRibbonItem(popupControl);
+			return popupControl;
+		}
+		/// <summary>Логика CreatePopupMenuItemControl.</summary>
+		protected override IGarraRiaPopupMenuItem CreatePopupMenuItemControl(string ControlID, IGarraRiaPopupMenu parent)
+		{
+			RibbonPopupMenuItem popupControl = new RibbonPopupMenuItem(ControlID, m_MyRibbon);
+			AddRibbonItem(popupControl);
+			return popupControl;
+		}
+
+		/// <summary>Logika OnRegisterPrintClick.</summary>
+		protected override void OnRegisterPrintClick(IGarraRiaControlBase item)
+		{
+			RibbonButtonItem PrintingButton = item as RibbonButtonItem;
+			if (PrintingButton != null)
+				PrintingButton.RegisterClickEvent(
+					new OnClickButton(OnClick_PrintButton));
+		}
+		/// <summary>Логика OnRegisterNewPaperClick.</summary>
+		protected override void OnRegisterNewPaperClick(IGarraRiaControlBase item)
+		{
+			RibbonButtonItem NewPaperButton = item as RibbonButtonItem;
+			if (NewPaperButton != null)
+				NewPaperButton.RegisterClickEvent(
+					new OnClickButton(OnClick_NewPaperButton));
+		}
+		/// <summary>Logika OnRegisterEnvironmentSettingClick.</summary>
+		protected override void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item)
+		{
+			// The handler is attached only when the item is a RibbonButtonItem. Any other item
+			// type receives no click event.
+			RibbonButtonItem EnvironmentSettingButton = item as RibbonButtonItem;
+			if (EnvironmentSettingButton != null)
+				EnvironmentSettingButton.RegisterClickEvent(
+					new OnClickButton(OnClick_EnvironmentSettingButton));
+		}
+		/// <summary>Логика OnRegisterHelpClick.</summary>
+		protected override void OnRegisterHelpClick(IGarraRiaControlBase item)
+		{
+			RibbonButtonItem HelpButton = item as RibbonButtonItem;
+			if (HelpButton != null)
+				HelpButton.RegisterClickEvent(
+					new OnClickButton(OnClick_HelpButton));
+		}
+		/// <summary>Logika OnRegisterVersionClick.</summary>
+		protected override void OnRegisterVersionClick(IGarraRiaControlBase item)
+		{
+			RibbonButtonItem VersionButton = item as RibbonButtonItem;
+			if (VersionButton != null)
+				VersionButton.RegisterClickEvent(
+					new OnClickButton(OnClick_VersionButton));
+		}
+
+		/// <summary>
+		/// The ribbon always uses the 32-pixel image.
+		/// </summary>
+		protected override stdole.IPictureDisp GetPrintingButtonImage()
+		{
+			return RenvaVia.GetPrintingImageLarge();
+		}
+		// ---------------------[印刷ボタン]クリックイベント（デザイン差異なし）---------------------
+		private void	OnClick_PrintButton(RibbonButtonItem item)
+		{
+			OnClickPrintButtonCommon(item.ControlID);
+		}
+		
+		protected override stdole.IPictureDisp GetNewPaperButtonImage()
+		{
+			return RenvaVia.GetNewPaperImageLarge();
+		}
+		// ---------------------[新規用紙作成ボタン]クリックイベント---------------------
+		private void	OnClick_NewPaperButton(RibbonButtonItem item)
+		{
+			OnClickNewPaperCommon(item.ControlID);
+		}
+
+		// -------------[環境設定・ヘルプ]メニュー内[環境設定ダイアログ]クリックイベント-------------
+		private void	OnClick_EnvironmentSettingButton(RibbonButtonItem item)
+		{
+			OnClickEnvironmentSettingButtonCommon(item.ControlID);
+		}
+
+		// ----------------[環境設定・ヘルプ]メニュー内[ヘルプ]クリックイベント----------------
+		private void	OnClick_HelpButton(RibbonButtonItem item)
+		{
+			OnClickHelpButtonCommon(item.ControlID);
+		}
+
+		private void	OnClick_VersionButton(RibbonButtonItem item)
+		{
+			OnClickVersionButtonCommon(item.ControlID);
+		}
+
+		protected override void UpdateAllControls()
+		{
+			// No Change (Only Popup-меню).
+		}
+	}
+}

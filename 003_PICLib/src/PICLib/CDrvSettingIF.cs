@@ -1,0 +1,270 @@
+using System;
+
+namespace PICLib
+{
+	public class CDrvSettingIF : IDisposable
+	{
+		/// <summary>
+		/// Set only through DrvSetting; every property and method forwards this pointer, so it must
+		/// be assigned before any of them is used.
+		/// </summary>
+		private unsafe CDrvSetting* m_pDrvSetting;
+
+		public CDrvSettingIF()
+		{
+		}
+
+		/// <summary>
+		/// disposing is true from Dispose(); both branches end in DestructorImpl.
+		/// </summary>
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				Destruct();
+			}
+			else
+			{
+				DestructorImpl();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			// Dispose(true) has already run the cleanup, so the finalizer is suppressed.
+			GC.SuppressFinalize(this);
+		}
+
+		private void Destruct()
+		{
+			DestructorImpl();
+		}
+
+		private void DestructorImpl()
+		{
+		}
+
+		public unsafe int Copies
+		{
+			get
+			{
+				int result = NativeMethods.GetCopies(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetCopies(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int Orientation
+		{
+			get
+			{
+				int result = NativeMethods.GetOrientation(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetOrientation(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int SourceID
+		{
+			get
+			{
+				int result = NativeMethods.GetSourceID(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetSourceID(this.m_pDrvSetting, value);
+			}
+		}
+
+		/// <summary>
+		/// Write-only; the current media is not read back through this wrapper.
+		/// </summary>
+		public unsafe int MediaID
+		{
+			set
+			{
+				NativeMethods.SetMediaID(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int QualityID
+		{
+			get
+			{
+				int result = NativeMethods.GetQualityID(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetQualityID(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int Color
+		{
+			get
+			{
+				int result = NativeMethods.GetColor(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetColor(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int ColorManagementEx
+		{
+			get
+			{
+				int result = NativeMethods.GetColorManagementEx(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetColorManagementEx(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int PageSizeID
+		{
+			get
+			{
+				int result = NativeMethods.GetPageSizeID(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetPageSizeID(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int SetPageSize(int in_lHeight, int in_lWidth)
+		{
+			int result = NativeMethods.SetPageSize(this.m_pDrvSetting, in_lHeight, in_lWidth);
+			return result;
+		}
+
+		/// <summary>
+		/// The flag goes to the native side as 1 or 0; in_lTrim is passed through unchanged.
+		/// </summary>
+		public unsafe int SetNoMargin(bool in_bNoMargin, int in_lTrim)
+		{
+			int noMargin = in_bNoMargin ? 1 : 0;
+			int result = NativeMethods.SetNoMargin(this.m_pDrvSetting, noMargin, in_lTrim);
+			return result;
+		}
+
+		public unsafe int AutoCut
+		{
+			get
+			{
+				int result = NativeMethods.GetAutoCut(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetAutoCut(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int SetReduceEnlarge(int in_lFitType, int in_lSizeID)
+		{
+			int result = NativeMethods.SetReduceEnlarge(this.m_pDrvSetting, in_lFitType, in_lSizeID);
+			return result;
+		}
+
+		/// <summary>
+		/// The native call takes 2 for on and 1 for off, not 1 and 0.
+		/// </summary>
+		public unsafe bool AutoRotate
+		{
+			set
+			{
+				int v = 2;
+				if (!value)
+				{
+					v = 1;
+				}
+				NativeMethods.SetAutoRotate(this.m_pDrvSetting, v);
+			}
+		}
+
+		public unsafe int RollSizeID
+		{
+			set
+			{
+				NativeMethods.SetRollSizeID(this.m_pDrvSetting, value);
+			}
+		}
+
+		/// <summary>
+		/// Same 2 = on, 1 = off encoding as AutoRotate.
+		/// </summary>
+		public unsafe bool Preview
+		{
+			set
+			{
+				int v = 2;
+				if (!value)
+				{
+					v = 1;
+				}
+				NativeMethods.SetPreview(this.m_pDrvSetting, v);
+			}
+		}
+
+		public unsafe int HDDOption
+		{
+			get
+			{
+				int result = NativeMethods.GetHDDOption(this.m_pDrvSetting);
+				return result;
+			}
+			set
+			{
+				NativeMethods.SetHDDOption(this.m_pDrvSetting, value);
+			}
+		}
+
+		public unsafe int RemoveUserDefinedPaperSize(int in_lID)
+		{
+			int result = NativeMethods.RemoveUserDefinedPaperSize(this.m_pDrvSetting, in_lID);
+			return result;
+		}
+
+		/// <summary>
+		/// Returns the native result code unchanged.
+		/// </summary>
+		public unsafe int SetToDriver()
+		{
+			int result = NativeMethods.SetToDriver(this.m_pDrvSetting);
+			return result;
+		}
+
+		public unsafe int PrintDialog()
+		{
+			int result = NativeMethods.PrintDialog(this.m_pDrvSetting);
+			return result;
+		}
+
+		/// <summary>
+		/// The pointer is stored as given, and this wrapper never frees it.
+		/// </summary>
+		public unsafe CDrvSetting* DrvSetting
+		{
+			set
+			{
+				this.m_pDrvSetting = value;
+			}
+		}
+	}
+}
