@@ -64,7 +64,7 @@ namespace SolneTro
             m_PrintRangeType = ExcelPrintRangeType.SelectedSeet;
         }
         #region override method
-        public override Office2000::Microsoft.Office.Core.CommandBars GetCommandBars
+        public override global::Office2000.Core.CommandBars GetCommandBars
         {
             get
             {
@@ -223,7 +223,7 @@ namespace SolneTro
             uint nCopies = (uint)m_Copies;
             object oPrintVersion = Type.Missing;
             // The last PrintOut argument is true only on Office 2007 and later.
-            if (m_OfficeVersion >= OfficeApp.OfficeVersionType.VERSION2007)
+            if (m_OfficeVersion >= OfficeApp.OfficeVersion.Office2007)
             {
                 oPrintVersion = true;
             }

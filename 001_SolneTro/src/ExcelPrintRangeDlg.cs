@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ExcelManager;
+using static SolneTro.ExcelManager;
 
 namespace SolneTro
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Drawing.Printing;
-using Word;
-using Excel;
-using PowerPoint;
 using Office = Microsoft.Office.Core;
 
 namespace SolneTro

@@ -13,7 +13,15 @@ namespace SolneTro
 
 		public static IPictureDisp ImageToPictureDisp(Image image)
 		{
-			return (IPictureDisp)(GetIPictureDispFromPicture(image));
+			try
+			{
+				return (IPictureDisp)(GetIPictureDispFromPicture(image));
+			}
+			catch (System.NotImplementedException)
+			{
+				// The runtime has no ActiveX picture support (Mono): the control gets no image.
+				return null;
+			}
 		}
 
 		public static IPictureDisp IconToPictureDisp(Icon icon)

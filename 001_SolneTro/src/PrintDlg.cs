@@ -1241,7 +1241,7 @@ namespace SolneTro
                 {
                     // Pending messages are pumped before hiding, so the form is repainted and
                     // hidden before the blocking Print call.
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                     Hide();
 
                     // The plug-in printer is made active just for this print. ResetActivePrinter

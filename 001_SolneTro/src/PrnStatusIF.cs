@@ -52,7 +52,7 @@ namespace SolneTro
 					int count = this.GetProperty<int>("WarningCount");
 					// A count of zero or below gives an empty list.
 					for( int i=0;i<count;i++) {
-						WarningCodeValue val = (WarningCodeValue)this.CallMethod<int>("GetWarningCode",i);
+						WarningCodeValue val = (WarningCodeValue)this.CallMethod<int>("GetWarningCode",new object[] { i });
 						ret.Add(val);
 					}
 					return ret;

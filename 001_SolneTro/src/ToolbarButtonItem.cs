@@ -138,6 +138,30 @@ namespace SolneTro
             }
         }
 
+        /// <summary>
+        /// クリックイベントを登録します。
+        /// </summary>
+        public void RegisterClickEvent(Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler action)
+        {
+            m_Action = action;
+            if (m_item is Microsoft.Office.Core.CommandBarButton)
+            {
+                ((Microsoft.Office.Core.CommandBarButton)m_item).Click += OnClickButton;
+            }
+        }
+
+        /// <summary>
+        /// クリックイベントの登録を解除します。
+        /// </summary>
+        public void UnRegisterClickEvent()
+        {
+            if (m_item is Microsoft.Office.Core.CommandBarButton)
+            {
+                ((Microsoft.Office.Core.CommandBarButton)m_item).Click -= OnClickButton;
+            }
+            m_Action = null;
+        }
+
         private void OnClickButton(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault) {
             if (m_Action != null && m_CommandBar!=null) {
                 // The no-customize bit is cleared while the action runs; the masks leave the other

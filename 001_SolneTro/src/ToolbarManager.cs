@@ -370,6 +370,42 @@ namespace SolneTro
             return newPopupItem;
         }
 
+        protected override void OnRegisterPrintClick(IGarraRiaControlBase item)
+        {
+            ToolbarButtonItem PrintingButton = item as ToolbarButtonItem;
+            if (PrintingButton != null)
+                PrintingButton.RegisterClickEvent(
+                    new _CommandBarButtonEvents_ClickEventHandler(OnClick_PrintButton));
+        }
+        protected override void OnRegisterNewPaperClick(IGarraRiaControlBase item)
+        {
+            ToolbarButtonItem NewPaperButton = item as ToolbarButtonItem;
+            if (NewPaperButton != null)
+                NewPaperButton.RegisterClickEvent(
+                    new _CommandBarButtonEvents_ClickEventHandler(OnClick_NewPaperButton));
+        }
+        protected override void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item)
+        {
+            ToolbarButtonItem EnvironmentSettingButton = item as ToolbarButtonItem;
+            if (EnvironmentSettingButton != null)
+                EnvironmentSettingButton.RegisterClickEvent(
+                    new _CommandBarButtonEvents_ClickEventHandler(OnClick_EnvironmentSettingButton));
+        }
+        protected override void OnRegisterHelpClick(IGarraRiaControlBase item)
+        {
+            ToolbarButtonItem HelpButton = item as ToolbarButtonItem;
+            if (HelpButton != null)
+                HelpButton.RegisterClickEvent(
+                    new _CommandBarButtonEvents_ClickEventHandler(OnClick_HelpButton));
+        }
+        protected override void OnRegisterVersionClick(IGarraRiaControlBase item)
+        {
+            ToolbarButtonItem VersionButton = item as ToolbarButtonItem;
+            if (VersionButton != null)
+                VersionButton.RegisterClickEvent(
+                    new _CommandBarButtonEvents_ClickEventHandler(OnClick_VersionButton));
+        }
+
         protected override IPictureDisp GetPrintingButtonImage()
         {
             return RenvaVia.GetPrintingImage();

@@ -24,6 +24,10 @@ namespace Office2000.PowerPoint
         public virtual extern Master AddTitleMaster();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2007)]
         public virtual extern void ApplyTemplate([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [DispId(2011)]
+        public virtual extern Slides Slides { [MethodImpl(MethodImplOptions.InternalCall), DispId(2011)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2012)]
+        public virtual extern PageSetup PageSetup { [MethodImpl(MethodImplOptions.InternalCall), DispId(2012)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2029)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DocumentWindow NewWindow();
@@ -41,6 +45,8 @@ namespace Office2000.PowerPoint
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(2032)]
         public virtual extern void Unused();
+        [DispId(2033)]
+        public virtual extern PrintOptions PrintOptions { [MethodImpl(MethodImplOptions.InternalCall), DispId(2033)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// From and To of -1 and Copies of 0 are passed through as given, and Collate defaults to
         /// the raw value -99 cast to MsoTriState, which matches no named member; keep these

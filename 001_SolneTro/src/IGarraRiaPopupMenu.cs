@@ -1,0 +1,9 @@
+namespace SolneTro
+{
+    /// <summary>
+    /// Popup menu interface.
+    /// </summary>
+    interface IGarraRiaPopupMenu : IGarraRiaControlBase
+    {
+    }
+}

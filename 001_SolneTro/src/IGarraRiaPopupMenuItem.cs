@@ -1,0 +1,9 @@
+namespace SolneTro
+{
+    /// <summary>
+    /// Popup menu item interface: a button (Label, Style, Image) inside a popup menu.
+    /// </summary>
+    interface IGarraRiaPopupMenuItem : IGarraRiaButton
+    {
+    }
+}
