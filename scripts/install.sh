@@ -11,3 +11,5 @@ for f in PICLib64V40.dll PicDriver.dll printers.xml; do
 	[ -f "$out/$f" ] || { echo "$0: $out/$f missing; build 004_PICLibV40 first" >&2; exit 1; }
 	cp "$out/$f" "$1/"
 done
+# The help file for each language, under <install>/<locale>/.
+cp -r "$(dirname "$0")/../001_SolneTro/help/." "$1/"

@@ -518,7 +518,7 @@ namespace SolneTro
 							m_RollSizeHash.Add(nRollWidth, rollSizeId);
 							// The default roll is matched only when a new entry is added. A width
 							// merged into an existing one never becomes the preselected text.
-							if (Math.Abs(nCurrRollWidth - nRollWidth) < 15) { sRollWidth = rollSizeId; }
+							if (Math.Abs(nCurrRollWidth + 60 - nRollWidth) < 15) { sRollWidth = rollSizeId; }
 						}
 
 					}

@@ -74,9 +74,15 @@ namespace SolneTro
         public override void Initialize()
         {
             Application.DoEvents();
+            m_App.WorkbookActivate += OnWorkbookActivate;
         }
         public override void UnInitialize()
         {
+            m_App.WorkbookActivate -= OnWorkbookActivate;
+        }
+        private void OnWorkbookActivate(Excel.Workbook Wb)
+        {
+            OnDocumentChange();
         }
         public override IntPtr GetActiveWindowHandle
         {

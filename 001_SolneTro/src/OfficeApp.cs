@@ -349,5 +349,12 @@ namespace SolneTro
 		{
 			m_DocumentChangeEvent = ev;
 		}
+
+		/// <summary>Hands the application's document-change event on to the registered handler.</summary>
+		protected void OnDocumentChange()
+		{
+			if (m_DocumentChangeEvent != null)
+				m_DocumentChangeEvent();
+		}
 	}
 }

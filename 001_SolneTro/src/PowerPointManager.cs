@@ -47,9 +47,15 @@ namespace SolneTro
         }
         public override void Initialize()
         {
+            m_App.WindowActivate += OnWindowActivate;
         }
         public override void UnInitialize()
         {
+            m_App.WindowActivate -= OnWindowActivate;
+        }
+        private void OnWindowActivate(PP.Presentation Pres, PP.DocumentWindow Wn)
+        {
+            OnDocumentChange();
         }
         public override System.IntPtr GetActiveWindowHandle
         {

@@ -256,7 +256,7 @@ namespace SolneTro
             foreach (CommandBarControl ctrl in m_CommandBar.Controls)
             {
                 // 印刷ボタン
-                if (ctrl.Tag == m_PrintButton.ControlID)
+                if (ctrl.Tag == m_PrintButton.ControlID + Resources.IDS_PLUGIN_NAME)
                 {
                     // The InstanceId differs once Office has recreated the control, so the wrapper
                     // is pointed at the new object and its click handler is registered again.
@@ -268,7 +268,7 @@ namespace SolneTro
                     }
                 }
                     // 新規紙登録ボタン
-                else if (ctrl.Tag == m_NewPaperButton.ControlID)
+                else if (m_NewPaperButton != null && ctrl.Tag == m_NewPaperButton.ControlID + Resources.IDS_PLUGIN_NAME)
                 {
                     if (((ToolbarButtonItem)m_NewPaperButton).InstanceId != ctrl.InstanceId)
                     {
@@ -278,7 +278,7 @@ namespace SolneTro
                     }
                 }
                     // 設定ポップアップメニュー
-                else if (ctrl.Tag == m_SettingPopup.ControlID)
+                else if (ctrl.Tag == m_SettingPopup.ControlID + Resources.IDS_PLUGIN_NAME)
                 {
                     if (((ToolbarPopupMenu)m_SettingPopup).InstanceId != ctrl.InstanceId)
                     {
@@ -289,7 +289,7 @@ namespace SolneTro
                     foreach (CommandBarControl subctrl in ((ToolbarPopupMenu)m_SettingPopup).Controls)
                     {
                         // 環境設定ボタン
-                        if (subctrl.Tag == m_EnvironmentSettingButton.ControlID)
+                        if (subctrl.Tag == m_EnvironmentSettingButton.ControlID + Resources.IDS_PLUGIN_NAME)
                         {
                             if (((ToolbarPopupMenuItem)m_EnvironmentSettingButton).InstanceId != subctrl.InstanceId)
                             {
@@ -299,7 +299,7 @@ namespace SolneTro
                             }
                         }
                             // ヘルプボタン
-                        else if (subctrl.Tag == m_HelpButton.ControlID)
+                        else if (subctrl.Tag == m_HelpButton.ControlID + Resources.IDS_PLUGIN_NAME)
                         {
                             if (((ToolbarPopupMenuItem)m_HelpButton).InstanceId != subctrl.InstanceId)
                             {
@@ -309,7 +309,7 @@ namespace SolneTro
                             }
                         }
                             // バージョンボタン
-                        else if (subctrl.Tag == m_VersionButton.ControlID)
+                        else if (subctrl.Tag == m_VersionButton.ControlID + Resources.IDS_PLUGIN_NAME)
                         {
                             if (((ToolbarPopupMenuItem)m_VersionButton).InstanceId != subctrl.InstanceId)
                             {

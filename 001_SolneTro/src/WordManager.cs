@@ -59,10 +59,12 @@ namespace SolneTro
 #region public
         public override void Initialize()
         {
+            m_App.DocumentChange += OnDocumentChange;
         }
 
         public override void UnInitialize()
         {
+            m_App.DocumentChange -= OnDocumentChange;
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 
 namespace PICLib
 {
-	public class CDrvSettingIF : IDisposable
+	public partial class CDrvSettingIF : IDisposable
 	{
 		/// <summary>
 		/// Set only through DrvSetting; every property and method forwards this pointer, so it must
@@ -49,12 +49,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetCopies(this.m_pDrvSetting);
+				int result = Module1.SettingGetCopies(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetCopies(this.m_pDrvSetting, value);
+				Module1.SettingSetCopies(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -62,12 +62,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetOrientation(this.m_pDrvSetting);
+				int result = Module1.SettingGetOrientation(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetOrientation(this.m_pDrvSetting, value);
+				Module1.SettingSetOrientation(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -75,12 +75,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetSourceID(this.m_pDrvSetting);
+				int result = Module1.SettingGetSource(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetSourceID(this.m_pDrvSetting, value);
+				Module1.SettingSetSource(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -99,12 +99,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetQualityID(this.m_pDrvSetting);
+				int result = Module1.SettingGetQuality(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetQualityID(this.m_pDrvSetting, value);
+				Module1.SettingSetQuality(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -112,12 +112,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetColor(this.m_pDrvSetting);
+				int result = Module1.SettingGetColor(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetColor(this.m_pDrvSetting, value);
+				Module1.SettingSetColor(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -125,12 +125,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetColorManagementEx(this.m_pDrvSetting);
+				int result = Module1.SettingGetColorManagementEx(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetColorManagementEx(this.m_pDrvSetting, value);
+				Module1.SettingSetColorManagementEx(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -138,18 +138,18 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetPageSizeID(this.m_pDrvSetting);
+				int result = Module1.SettingGetPaperSize(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetPageSizeID(this.m_pDrvSetting, value);
+				Module1.SettingSetPaperSize(this.m_pDrvSetting, value);
 			}
 		}
 
 		public unsafe int SetPageSize(int in_lHeight, int in_lWidth)
 		{
-			int result = NativeMethods.SetPageSize(this.m_pDrvSetting, in_lHeight, in_lWidth);
+			int result = Module1.SettingSetPaperSize(this.m_pDrvSetting, in_lHeight, in_lWidth);
 			return result;
 		}
 
@@ -159,7 +159,7 @@ namespace PICLib
 		public unsafe int SetNoMargin(bool in_bNoMargin, int in_lTrim)
 		{
 			int noMargin = in_bNoMargin ? 1 : 0;
-			int result = NativeMethods.SetNoMargin(this.m_pDrvSetting, noMargin, in_lTrim);
+			int result = Module1.SettingSetNoMargin(this.m_pDrvSetting, noMargin, in_lTrim);
 			return result;
 		}
 
@@ -167,12 +167,12 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetAutoCut(this.m_pDrvSetting);
+				int result = Module1.SettingGetAutoCut(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetAutoCut(this.m_pDrvSetting, value);
+				Module1.SettingSetAutoCut(this.m_pDrvSetting, value);
 			}
 		}
 
@@ -226,18 +226,18 @@ namespace PICLib
 		{
 			get
 			{
-				int result = NativeMethods.GetHDDOption(this.m_pDrvSetting);
+				int result = Module1.SettingGetHddOption(this.m_pDrvSetting);
 				return result;
 			}
 			set
 			{
-				NativeMethods.SetHDDOption(this.m_pDrvSetting, value);
+				Module1.SettingSetHddOption(this.m_pDrvSetting, value);
 			}
 		}
 
 		public unsafe int RemoveUserDefinedPaperSize(int in_lID)
 		{
-			int result = NativeMethods.RemoveUserDefinedPaperSize(this.m_pDrvSetting, in_lID);
+			int result = Module1.SettingDeleteUserPaper(this.m_pDrvSetting, in_lID);
 			return result;
 		}
 
@@ -246,7 +246,7 @@ namespace PICLib
 		/// </summary>
 		public unsafe int SetToDriver()
 		{
-			int result = NativeMethods.SetToDriver(this.m_pDrvSetting);
+			int result = Module1.SettingUpdate(this.m_pDrvSetting);
 			return result;
 		}
 

@@ -523,7 +523,7 @@ namespace PICLib
 		public unsafe bool IsInksetAutoSelect()
 		{
 			bool result = false;
-			if (NativeMethods.IsInksetAutoSelect(this.m_pDrvSpec) != 0)
+			if (Module1.SpecHasOptionFlag(this.m_pDrvSpec) != 0)
 			{
 				result = true;
 			}
@@ -826,7 +826,7 @@ namespace PICLib
 		public unsafe bool IsSupportRollBorderless(int in_lRollWidthID)
 		{
 			bool result = true;
-			if (NativeMethods.IsSupportRollBorderless(this.m_pDrvSpec, in_lRollWidthID) == 0)
+			if (Module1.SpecCheckRollWidth(this.m_pDrvSpec, in_lRollWidthID) == 0)
 			{
 				result = false;
 			}
@@ -842,7 +842,7 @@ namespace PICLib
 				this.m_pDrvSpec = value;
 				// This object registers itself with the native spec so that later driver changes
 				// call Notify.
-				NativeMethods.SetObserver(this.m_pDrvSpec, this);
+				Module1.SpecSetInterface(this.m_pDrvSpec, this);
 				this.Notify();
 			}
 		}
