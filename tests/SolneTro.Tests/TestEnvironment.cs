@@ -1,3 +1,6 @@
+// The add-in's dialogs, its singletons and the stand-in printers are shared: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace System.Runtime.CompilerServices
 {
 	[AttributeUsage(AttributeTargets.Method)]

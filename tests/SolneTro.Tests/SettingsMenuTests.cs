@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using SolneTro.Properties;
+using Xunit;
+
+namespace SolneTro.Tests
+{
+	/// <summary>The settings popup's three jobs: environment settings, help and version.</summary>
+	public class SettingsMenuTests
+	{
+		static string SettingsFile()
+		{
+			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+				Resources.IDS_COMPANY_NAME, Resources.IDS_PLUGIN_NAME, Resources.IDS_FILENAME_ENVIRONMENTSETTING);
+		}
+
+		static System.Collections.Generic.List<string> ChooseInchAndNoRotate()
+		{
+			return Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickEnvironmentSettingButtonCommon", "env"), dlg =>
+			{
+				if (!(dlg is EnvironmentSettingDlg))
+					return false;
+				Modal.Find<RadioButton>(dlg, "InchRadioButton").Checked = true;
+				Modal.Find<RadioButton>(dlg, "AutoRotateOffRadioButton").Checked = true;
+				Modal.Find<Button>(dlg, "OKButton").PerformClick();
+				return true;
+			});
+		}
+
+		[Fact]
+		public void EnvironmentSettingsAreWrittenAndReadBack()
+		{
+			File.Delete(SettingsFile());
+			ChooseInchAndNoRotate();
+			Assert.True(File.Exists(SettingsFile()));
+			Assert.False(PlugInDataManager.SingletonPlugInDataManager.AutoRotate);
+
+			EnvironmentManager.MmInchUnit = EnvironmentManager.Unit.Mm;
+			EnvironmentManager.AutoRotate = true;
+			EnvironmentManager.ReadEnvironment();
+			Assert.Equal(EnvironmentManager.Unit.Inch, EnvironmentManager.MmInchUnit);
+			Assert.False(EnvironmentManager.AutoRotate);
+			Assert.Equal(10.0, EnvironmentManager.UnitChange(254.0), 1);
+			EnvironmentManager.MmInchUnit = EnvironmentManager.Unit.Mm;
+		}
+
+		[Fact]
+		public void SettingsThatCannotBeSavedGiveTheSaveError()
+		{
+			File.Delete(SettingsFile());
+			Directory.CreateDirectory(SettingsFile());
+			try
+			{
+				Assert.Equal(new[] { Resources.IDS_CAPTION_ENVIRONMENT_BUTTON, Resources.IDS_ERRMES_SAVEFILE }, ChooseInchAndNoRotate());
+			}
+			finally
+			{
+				Directory.Delete(SettingsFile());
+				EnvironmentManager.MmInchUnit = EnvironmentManager.Unit.Mm;
+			}
+		}
+
+		[Fact]
+		public void HelpOpensTheInstalledFileAndAMissingOneGivesTheError()
+		{
+			string path = PlugInCommon.GetHelpFilePath();
+			Assert.EndsWith(@"\en\" + Resources.IDS_FILENAME_HELPFILE, path);
+			Assert.Empty(Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickHelpButtonCommon", "help")));
+
+			string installed = path.Replace('\\', '/');
+			File.Move(installed, installed + ".away");
+			try
+			{
+				Assert.Equal(new[] { Resources.IDS_ERRMES_UNKNOWN },
+					Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickHelpButtonCommon", "help")));
+			}
+			finally
+			{
+				File.Move(installed + ".away", installed);
+			}
+		}
+
+		[Fact]
+		public void VersionDialogShowsNameVersionAndCopyright()
+		{
+			string text = null;
+			Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickVersionButtonCommon", "version"), dlg =>
+			{
+				text = Modal.Find<Label>(dlg, "Product_Label").Text + "|" + Modal.Find<Label>(dlg, "Version_Label").Text
+					+ "|" + Modal.Find<Label>(dlg, "Copyright_label").Text;
+				return false;
+			});
+			Assert.Equal(Resources.IDS_PLUGIN_NAME + "|" + Resources.IDS_VERSION + " "
+				+ typeof(RenvaVia).Assembly.GetName().Version + "|Copyright (C) Northwind Devices 2011-2026, All rights reserved.", text);
+		}
+	}
+}
