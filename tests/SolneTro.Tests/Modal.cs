@@ -18,10 +18,11 @@ namespace SolneTro.Tests
 			List<string> shown = new List<string>();
 			HashSet<Form> handled = new HashSet<Form>();
 			int waited = 0;
+			Exception failure = null;
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
 			{
-				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.TopLevel);
 				if (top == null)
 					return;
 				if (handled.Add(top))
@@ -29,7 +30,19 @@ namespace SolneTro.Tests
 					waited = 0;
 					shown.Add(Text(top));
 					// Outside the tick, so that a window the handler opens gets ticks of its own.
-					top.BeginInvoke((Action)(() => { if (handler == null || !handler(top)) top.Close(); }));
+					top.BeginInvoke((Action)(() =>
+					{
+						try
+						{
+							if (handler != null && handler(top))
+								return;
+						}
+						catch (Exception e)
+						{
+							failure = failure ?? e;
+						}
+						top.Close();
+					}));
 					return;
 				}
 				else if (++waited < 30)
@@ -45,6 +58,8 @@ namespace SolneTro.Tests
 			{
 				timer.Dispose();
 			}
+			if (failure != null)
+				throw new InvalidOperationException("The window handler failed", failure);
 			return shown;
 		}
 
