@@ -20,7 +20,10 @@ start)
 	for q in $(sed -n 's/.*<printer [^>]*queue="\([^"]*\)".*/\1/p' "$top/stubs/PicDriver/printers.xml"); do
 		# (lpadmin warns that printer drivers are deprecated; the warning is dropped)
 		lpadmin -p "$q" -E -v file:///dev/null -m drv:///sample.drv/generic.ppd 2>&1 | { grep -v deprecated || true; } >&2
+		first=${first:-$q}
 	done
+	# The first printer is the system default, which the Office stand-ins start on.
+	lpadmin -d "$first"
 	;;
 stop)
 	if [ -f "$pidfile" ]; then
