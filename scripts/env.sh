@@ -13,5 +13,7 @@ res() { python3 -c 'import sys,xml.etree.ElementTree as E; print([d.find("value"
 export PF86="$top/.build/ProgramFiles"
 export INSTALL_DIR="$PF86/$(res IDS_COMPANY_NAME)/$(res IDS_PLUGIN_NAME)"
 export MONO_IOMAP=all
+# The add-in's event log entries go to files there (Mono's local event log).
+export MONO_EVENTLOG_TYPE="local:$top/.build/eventlog"
 export MONO_HELP_VIEWER="$top/stubs/HelpViewer/helpviewer.sh"
 export MONO_PATH="$INSTALL_DIR${MONO_PATH:+:$MONO_PATH}"
