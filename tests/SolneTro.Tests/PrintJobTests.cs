@@ -11,10 +11,11 @@ namespace SolneTro.Tests
 	public class PrintJobTests
 	{
 		/// <summary>
-		/// Clicks the print button and answers PrintDlg with fill, the range dialog (opened when range
-		/// is given) with range, then OK; returns what the driver and Office printed.
+		/// Clicks the print button and answers PrintDlg with fill, the printer settings and range
+		/// dialogs (opened when settings or range is given) with those, then OK; returns what the
+		/// driver and Office printed.
 		/// </summary>
-		internal static string Print(string kind, string version, Action<Form> fill, Action<Form> range, out List<string> shown)
+		internal static string Print(string kind, string version, Action<Form> fill, Action<Form> range, out List<string> shown, Action<Form> settings = null)
 		{
 			using (AddIn addin = new AddIn(kind, version))
 			{
@@ -24,11 +25,15 @@ namespace SolneTro.Tests
 					if (dlg is PrintDlg)
 					{
 						fill(dlg);
+						if (settings != null)
+							Modal.Find<Button>(dlg, "PrinterSettingChangeButton").PerformClick();
 						if (range != null)
 							Modal.Find<Button>(dlg, "PrintRangeChangeButton").PerformClick();
 					}
 					else if (range != null && dlg.GetType().Name.EndsWith("PrintRangeDlg"))
 						range(dlg);
+					else if (settings != null && dlg is PrinterSettingDlg)
+						settings(dlg);
 					else
 						return false;
 					Modal.Find<Button>(dlg, "OKButton").PerformClick();
@@ -73,12 +78,16 @@ namespace SolneTro.Tests
 		}
 
 		[Fact]
-		public void ExcelPrintsTheWorkbookFittedToAPaperSize()
+		public void ExcelPrintsTheWorkbookFittedToAPaperSizeOnAnotherRollAndMedia()
 		{
 			List<string> shown;
 			string output = Print("excel", "14.0", dlg => Choose(dlg, "LayoutSelectComboBox", Resources.IDS_LAYOUT_DEFINE),
-				range => Modal.Find<RadioButton>(range, "AllBookRadioButton").Checked = true, out shown);
-			AssertPrinted(output, "printer=SC-T5100 2970x2100 roll=1 media=330 quality=1 autocut=6 reduceEnlarge=1/256",
+				range => Modal.Find<RadioButton>(range, "AllBookRadioButton").Checked = true, out shown, settings =>
+				{
+					Choose(settings, "PaperWidthSelectComboBox", "17 inch");
+					Choose(settings, "MediaTypeSelectComboBox", "Enhanced Matte Paper");
+				});
+			AssertPrinted(output, "printer=SC-T5100 2970x2100 roll=2 media=393 quality=1 autocut=6 reduceEnlarge=1/256",
 				"printer=SC-T5100, copies=1, range=workbook Sheet1,Sheet2,Sheet3");
 		}
 
