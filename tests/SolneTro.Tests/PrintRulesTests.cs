@@ -72,8 +72,7 @@ namespace SolneTro.Tests
 		[Fact]
 		public void SettingsFileOptionsChangeThePrintJob()
 		{
-			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-				Resources.IDS_COMPANY_NAME, Resources.IDS_PLUGIN_NAME, Resources.IDS_FILENAME_ENVIRONMENTSETTING);
+			string file = SettingsMenuTests.SettingsFile();
 			Assert.True(EnvironmentManager.WriteEnvironment());
 			string settings = File.ReadAllText(file);
 			string[] options = { "HH10C_ENABLE", "PRINT_PREVIEW", "FORCE_PRINT", "PRINT_EVENT_LOG", "HDD_ENABLE" };

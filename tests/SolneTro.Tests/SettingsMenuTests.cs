@@ -9,7 +9,7 @@ namespace SolneTro.Tests
 	/// <summary>The settings popup's three jobs: environment settings, help and version.</summary>
 	public class SettingsMenuTests
 	{
-		static string SettingsFile()
+		internal static string SettingsFile()
 		{
 			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
 				Resources.IDS_COMPANY_NAME, Resources.IDS_PLUGIN_NAME, Resources.IDS_FILENAME_ENVIRONMENTSETTING);

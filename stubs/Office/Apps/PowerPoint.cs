@@ -78,15 +78,10 @@ namespace OfficeStandIn
 	{
 	}
 
-	public class PowerPointPresentations : PP.Presentations
+	/// <summary>A collection with PowerPoint's 1-based index over a list.</summary>
+	public abstract class StandInList<T>
 	{
-		private readonly PowerPointApplication m_App;
-		internal readonly List<PowerPointPresentation> Items = new List<PowerPointPresentation>();
-
-		internal PowerPointPresentations(PowerPointApplication app)
-		{
-			m_App = app;
-		}
+		internal readonly List<T> Items = new List<T>();
 
 		public IEnumerator GetEnumerator()
 		{
@@ -100,6 +95,17 @@ namespace OfficeStandIn
 		{
 			get { return Items.Count; }
 		}
+	}
+
+	public class PowerPointPresentations : StandInList<PowerPointPresentation>, PP.Presentations
+	{
+		private readonly PowerPointApplication m_App;
+
+		internal PowerPointPresentations(PowerPointApplication app)
+		{
+			m_App = app;
+		}
+
 		public PP.Application Application
 		{
 			get { return m_App; }
@@ -188,26 +194,12 @@ namespace OfficeStandIn
 		public PP.PpSlideLayout Layout { get; private set; }
 	}
 
-	public class PowerPointSlides : PP.Slides
+	public class PowerPointSlides : StandInList<PowerPointSlide>, PP.Slides
 	{
-		private readonly List<PowerPointSlide> m_Items = new List<PowerPointSlide>();
-
-		public IEnumerator GetEnumerator()
-		{
-			return m_Items.ToArray().GetEnumerator();
-		}
-		public object _Index(int index)
-		{
-			return m_Items[index - 1];
-		}
-		public int Count
-		{
-			get { return m_Items.Count; }
-		}
 		public PP.Slide Add(int Index, PP.PpSlideLayout Layout)
 		{
 			PowerPointSlide slide = new PowerPointSlide(Layout);
-			m_Items.Insert(Math.Min(Math.Max(Index, 1), m_Items.Count + 1) - 1, slide);
+			Items.Insert(Math.Min(Math.Max(Index, 1), Items.Count + 1) - 1, slide);
 			return slide;
 		}
 	}
@@ -273,11 +265,10 @@ namespace OfficeStandIn
 		public PP.PpPrintHandoutOrder HandoutOrder { get; set; }
 	}
 
-	public class PowerPointPrintRanges : PP.PrintRanges
+	public class PowerPointPrintRanges : StandInList<PowerPointPrintRange>, PP.PrintRanges
 	{
 		private readonly PowerPointApplication m_App;
 		private readonly PowerPointPrintOptions m_Parent;
-		internal readonly List<PowerPointPrintRange> Items = new List<PowerPointPrintRange>();
 
 		internal PowerPointPrintRanges(PowerPointApplication app, PowerPointPrintOptions parent)
 		{
@@ -285,18 +276,6 @@ namespace OfficeStandIn
 			m_Parent = parent;
 		}
 
-		public IEnumerator GetEnumerator()
-		{
-			return Items.ToArray().GetEnumerator();
-		}
-		public object _Index(int index)
-		{
-			return Items[index - 1];
-		}
-		public int Count
-		{
-			get { return Items.Count; }
-		}
 		public PP.PrintRange Add(int Start, int End)
 		{
 			PowerPointPrintRange range = new PowerPointPrintRange(this, Start, End);
