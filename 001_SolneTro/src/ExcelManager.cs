@@ -237,12 +237,22 @@ namespace SolneTro
             {
                 oPrintVersion = false;
             }
-            Excel.Worksheet wsSheet = ((Excel.Workbook)m_App.ActiveWorkbook).ActiveSheet as Excel.Worksheet;
-            // Zoom has to be turned off for FitToPagesWide and FitToPagesTall to take effect;
-            // together they shrink the active sheet to exactly one page.
-            wsSheet.PageSetup.Zoom = false;
-            wsSheet.PageSetup.FitToPagesWide = 1;
-            wsSheet.PageSetup.FitToPagesTall = 1;
+            // Every sheet that prints is fitted, as TotalPrintPages counts one page a sheet. A chart
+            // sheet is not a Worksheet and already prints on one page.
+            Excel.Sheets printSheets = (m_PrintRangeType == ExcelPrintRangeType.AllBook) ? m_App.ActiveWorkbook.Sheets : m_App.ActiveWindow.SelectedSheets;
+            foreach (object sheet in printSheets)
+            {
+                Excel.Worksheet wsSheet = sheet as Excel.Worksheet;
+                if (wsSheet == null)
+                {
+                    continue;
+                }
+                // Zoom has to be turned off for FitToPagesWide and FitToPagesTall to take effect;
+                // together they shrink the sheet to exactly one page.
+                wsSheet.PageSetup.Zoom = false;
+                wsSheet.PageSetup.FitToPagesWide = 1;
+                wsSheet.PageSetup.FitToPagesTall = 1;
+            }
 
             if (m_PrintRangeType == ExcelPrintRangeType.AllBook)
             {
@@ -438,8 +448,7 @@ namespace SolneTro
         #region private method
         public override int TotalPrintPages()
         {
-            // The page count is the number of sheets, on the assumption that Print fits each sheet
-            // onto one page.
+            // The page count is the number of sheets, because Print fits each sheet onto one page.
             int nPages = 1;
             if (m_PrintRangeType == ExcelPrintRangeType.SelectedSeet)
             {

@@ -267,12 +267,13 @@ namespace SolneTro {
             ShortSideLimitLabel.Visible = false;
 
             double dShortSide;
-            // Unparsable text resets the side to the page's shorter dimension, clamped.
+            // Unparsable text resets the side, and its box, to the page's shorter dimension, clamped.
             if (double.TryParse(ShortSideTextBox.Text, out dShortSide)) {
                 m_nShortSide = (int)(EnvironmentManager.UnitReChange(dShortSide) * 10.0 + 0.5);
             } else {
                 InitShortSide();
                 CheckShortRange();
+                ShortSideTextBox.Text = UnitChangeString(m_nShortSide);
             }
 
             // Rewrites the box only when the value was clamped, so in-range input keeps the user's
@@ -306,6 +307,7 @@ namespace SolneTro {
             } else {
                 InitLongSide();
                 CheckLongRange();
+                LongSideTextBox.Text = UnitChangeString(m_nLongSide);
             }
 
             if (CheckLongRange()) {

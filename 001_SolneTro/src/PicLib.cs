@@ -744,9 +744,8 @@ namespace SolneTro
                 lMinWidth  = 0;
                 lMaxHeight = 0;
                 lMaxWidth  = 0;
-                // A thrown exception also returns 0, which the documented contract treats as
-                // success, with all ranges set to 0.
-                return 0;
+                // A thrown exception returns ERR_FAIL, with all ranges set to 0.
+                return (int)(Operation.ERR_FAIL);
             }
         }
 
@@ -1195,8 +1194,8 @@ namespace SolneTro
             { 
                 lHeight = 0;
                 lWidth  = 0;
-                // A failed call returns 0, which is the same value as the documented success code.
-                return 0;
+                // A failed call returns ERR_FAIL, with height and width 0.
+                return (int)(Operation.ERR_FAIL);
             }
         }
 
@@ -1222,9 +1221,8 @@ namespace SolneTro
             }
             catch
             { 
-                // A thrown exception here returns 0, the success code, unlike SetNoMargin, which
-                // returns ERR_FAIL.
-                return 0;
+                // A thrown exception returns ERR_FAIL, as SetNoMargin does.
+                return (int)(Operation.ERR_FAIL);
             }
         }
 
@@ -1331,9 +1329,8 @@ namespace SolneTro
             { 
                 lFitType = 0;
                 lSizeID  = 0;
-                // When the call throws, the outputs are 0 and 0, not the -1 and 0 that mean
-                // "none".
-                return 0;
+                // When the call throws, the outputs are 0 and 0 and ERR_FAIL is returned.
+                return (int)(Operation.ERR_FAIL);
             }
         }
 
@@ -1498,9 +1495,8 @@ namespace SolneTro
             catch
             {
                 lID = 0;
-                // A thrown exception returns 0, not ERR_FAIL, so callers that test only for
-                // ERR_FAIL will see success.
-                return 0;
+                // A thrown exception returns ERR_FAIL with ID 0.
+                return (int)(Operation.ERR_FAIL);
             }
         }
 

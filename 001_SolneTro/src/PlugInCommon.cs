@@ -42,7 +42,7 @@ namespace SolneTro
             try
             {
                 // 20140217 CP658 - Display Japanese
-                string TwoLetterISOLanguageName = Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName;
+                string TwoLetterISOLanguageName = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
                 switch (TwoLetterISOLanguageName)
                 {
                     case "ja":
@@ -97,7 +97,7 @@ namespace SolneTro
 
                     case "zh":
                         // 20170323 CP5960 - Support Chinese lang
-                        int NumberLanguageID = Thread.CurrentThread.CurrentCulture.LCID;
+                        int NumberLanguageID = Thread.CurrentThread.CurrentUICulture.LCID;
                         // Chinese is split by LCID: neutral, PRC and Singapore use Simplified and
                         // every other Chinese culture uses Traditional.
                         switch (NumberLanguageID)

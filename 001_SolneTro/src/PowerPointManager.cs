@@ -192,17 +192,17 @@ namespace SolneTro
                     }
                     catch
                     {
-                        // Any parse error skips printing. The finally block still restores the
-                        // options.
-                        return;
+                        // Any parse error skips printing and reaches the caller as a failed print.
+                        // The finally block still restores the options.
+                        throw;
                     }
                 }
-                // Errors from PrintOut are swallowed by the empty catch below; the finally block
-                // still runs.
+                // Errors from PrintOut reach the caller after the finally block has run.
                 m_App.ActivePresentation.PrintOut(FromPage, ToPage, string.Empty, (int)Copies, PrintInBG);
             }
             catch
             {
+                throw;
             }
             finally {
                 // Restores in the same order as setup: range type, then ranges rebuilt from the

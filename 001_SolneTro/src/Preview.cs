@@ -816,7 +816,8 @@ namespace SolneTro
 		/// </summary>
 		public void Dispose()
 		{
-			// The roll and scissors bitmaps are not disposed here.
+			DisposeBitmap(ref m_bmpRollToPict);
+			DisposeBitmap(ref m_bmpScissors);
 			DisposeBitmap(ref m_bmpPageSizeWidth);
 			DisposeBitmap(ref m_bmpPageSizeHeight);
 			DisposeBitmap(ref m_bmpVirtualPaper);

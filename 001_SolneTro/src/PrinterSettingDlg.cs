@@ -684,8 +684,11 @@ namespace SolneTro
                 // before each rebuild. The warning bitmap is scaled to the box size, 16x16 here.
                 if (pictureBox.Image == null)
                 {
-                    Bitmap ico = new Bitmap(SystemIcons.Warning.ToBitmap(), pictureBox.Width, pictureBox.Height);
-                    pictureBox.Image = ico;
+                    using (Bitmap warning = SystemIcons.Warning.ToBitmap())
+                    {
+                        Bitmap ico = new Bitmap(warning, pictureBox.Width, pictureBox.Height);
+                        pictureBox.Image = ico;
+                    }
                 }
             }
             catch

@@ -98,7 +98,9 @@ namespace SolneTro
                 currentUserKey = Registry.CurrentUser.CreateSubKey(regPath);
                 if (currentUserKey != null)
                 {
-                    currentUserKey.SetValue(key, data, RegistryValueKind.DWord);
+                    // A DWORD is written as int; the bits of a value above int.MaxValue (a negative
+                    // position saved as uint) are kept, as GetSetting reads them back.
+                    currentUserKey.SetValue(key, unchecked((int)data), RegistryValueKind.DWord);
                     result = true;
                 }
             }

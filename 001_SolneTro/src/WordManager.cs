@@ -163,12 +163,13 @@ namespace SolneTro
             try
             {
                 // The arguments follow PrintOut's positional order; copies and pages go in their
-                // slots and the other values are fixed. Any failure during printing is swallowed,
-                // so the caller gets no sign that it failed.
+                // slots and the other values are fixed. A failure during printing reaches the
+                // caller, which reports it.
                 m_App.ActiveDocument.PrintOut( ref oFalse, ref oFalse, ref wdRange, ref missing, ref missing, ref missing, ref wdSelected, ref copies, ref pages, ref wdAll, ref oFalse, ref oTrue, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing );
             }
             catch
             {
+                throw;
             }
         }
 

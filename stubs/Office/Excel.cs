@@ -46,7 +46,7 @@ namespace Microsoft.Office.Interop.Excel
 	}
 
 	[ComImport, Guid("000208D7-0000-0000-C000-000000000046"), TypeLibType((short)0x10c0)]
-	public interface Sheets
+	public interface Sheets : System.Collections.IEnumerable
 	{
 		[DispId(0x76)] int Count { get; }
 		[DispId(0x6ec)] void PrintOut([In, Optional] object From, [In, Optional] object To, [In, Optional] object Copies, [In, Optional] object Preview, [In, Optional] object ActivePrinter, [In, Optional] object PrintToFile, [In, Optional] object Collate, [In, Optional] object PrToFileName);

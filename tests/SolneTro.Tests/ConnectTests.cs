@@ -115,12 +115,12 @@ namespace SolneTro.Tests
 				bar.Visible = false;
 				bar.RowIndex = 3;
 				bar.Top = 40;
-				bar.Left = 7;
+				bar.Left = -7; // on a screen left of the main one
 			}
 			using (AddIn addin = new AddIn("powerpoint", "11.0"))
 			{
 				CommandBar bar = addin.App.Bars.Cast<CommandBar>().Single(b => b.Name == Resources.IDS_PLUGIN_NAME);
-				Assert.Equal("0 False 3 40 7", string.Join(" ", bar.Position, bar.Visible, bar.RowIndex, bar.Top, bar.Left));
+				Assert.Equal("0 False 3 40 -7", string.Join(" ", bar.Position, bar.Visible, bar.RowIndex, bar.Top, bar.Left));
 			}
 		}
 

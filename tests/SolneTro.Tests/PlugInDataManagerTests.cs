@@ -66,5 +66,21 @@ namespace SolneTro.Tests
 			Assert.Contains("printer=SC-T5100", output.ToString());
 			Assert.Contains("OfficePlugInTemp 2970x2100", output.ToString());
 		}
+
+		[Fact]
+		public void LibraryCallsThatThrowReturnFailure()
+		{
+			// A library object without the members: every call throws inside the wrapper.
+			DrvSettingIF setting = new DrvSettingIF(new object(), typeof(object));
+			DrvSpecIF spec = new DrvSpecIF(new object(), typeof(object));
+			int id, height, width, maxHeight, maxWidth;
+			Assert.Equal(new[] { (int)Operation.ERR_FAIL }, new[]
+			{
+				setting.RegisterUserDefinedPaperSize("OfficePlugInTemp", 2970, 2100, out id),
+				setting.SetPageSize(2970, 2100),
+				setting.GetPageSize(out height, out width),
+				spec.GetUserDefinedPaperSizeRange(out height, out width, out maxHeight, out maxWidth),
+			}.Distinct());
+		}
 	}
 }

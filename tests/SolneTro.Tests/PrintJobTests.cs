@@ -103,5 +103,22 @@ namespace SolneTro.Tests
 			AssertPrinted(output, "printer=SC-T5100 orientation=2 2540x1905 reduceEnlarge=0/0",
 				"printer=SC-T5100, copies=1, range=ppPrintSlideRange 2-3");
 		}
+
+		[Fact]
+		public void APowerPointPrintErrorIsReported()
+		{
+			OfficeStandIn.StandIns.PrintError = "The printer is offline.";
+			try
+			{
+				List<string> shown;
+				string output = Print("powerpoint", "15.0", dlg => { }, null, out shown);
+				Assert.Equal(Resources.IDS_ERRMES_PRINT_FAILED, shown.Last());
+				Assert.Contains("PicDriver EndPrint ", output);
+			}
+			finally
+			{
+				OfficeStandIn.StandIns.PrintError = null;
+			}
+		}
 	}
 }

@@ -213,5 +213,26 @@ namespace SolneTro.Tests
 				{ Resources.IDS_LAYOUT_SAME, "0x0" },
 			}, sizes);
 		}
+
+		[Fact]
+		public void UserSizeBoxesGoBackToThePageOnTextThatIsNoNumber()
+		{
+			// An A4 portrait Word page in mm: each emptied or wrong box shows the page's side again,
+			// and the other side follows it.
+			var boxes = new List<string>();
+			List<string> shown;
+			OpenPrintDlg(dlg =>
+			{
+				PrintJobTests.Choose(dlg, "LayoutSelectComboBox", Resources.IDS_LAYOUT_USER);
+				TextBox shortSide = Modal.Find<TextBox>(dlg, "ShortSideTextBox"), longSide = Modal.Find<TextBox>(dlg, "LongSideTextBox");
+				foreach (TextBox box in new[] { shortSide, longSide })
+				{
+					box.Text = box == shortSide ? "" : "abc";
+					Modal.Call(typeof(FitToUserSizeDlg), box.FindForm(), box.Name + "_Leave", box, EventArgs.Empty);
+					boxes.Add(shortSide.Text + "x" + longSide.Text);
+				}
+			}, out shown);
+			Assert.Equal(new[] { "210.0x297.0", "210.0x297.0" }, boxes);
+		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using SolneTro.Properties;
 using Xunit;
@@ -66,6 +67,19 @@ namespace SolneTro.Tests
 		{
 			string path = PlugInCommon.GetHelpFilePath();
 			Assert.EndsWith(@"\en\" + Resources.IDS_FILENAME_HELPFILE, path);
+			// The plug-in's language, and so the help folder, follows the UI language, not the regional format.
+			System.Globalization.CultureInfo format = Thread.CurrentThread.CurrentCulture, ui = Thread.CurrentThread.CurrentUICulture;
+			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+			Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Assert.Equal("de", PlugInCommon.GetPlugInLanguage());
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = format;
+				Thread.CurrentThread.CurrentUICulture = ui;
+			}
 			Assert.Empty(Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickHelpButtonCommon", "help")));
 
 			string installed = path.Replace('\\', '/');

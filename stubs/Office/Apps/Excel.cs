@@ -114,7 +114,8 @@ namespace OfficeStandIn
 
 		internal void PrintSheets(string what, List<ExcelWorksheet> sheets, object Copies, object ActivePrinter)
 		{
-			List<string> names = sheets.ConvertAll(sheet => sheet.Name);
+			// A sheet that is not fitted to pages (Zoom not false) is named with its zoom.
+			List<string> names = sheets.ConvertAll(sheet => sheet.Name + (sheet.PageSetup.Zoom is bool ? "" : " at zoom " + sheet.PageSetup.Zoom + "%"));
 			string printer = ActivePrinter as string;
 			StandIns.Printed(this, "Excel PrintOut " + m_Active.Name + ": printer=" + (string.IsNullOrEmpty(printer) ? m_ActivePrinter : printer)
 				+ ", copies=" + StandIns.Int(Copies, 1) + ", range=" + what + " " + string.Join(",", names.ToArray()));
@@ -175,6 +176,11 @@ namespace OfficeStandIn
 		public void PrintOut(object From, object To, object Copies, object Preview, object ActivePrinter, object PrintToFile, object Collate, object PrToFileName)
 		{
 			m_App.PrintSheets(m_What, m_Sheets, Copies, ActivePrinter);
+		}
+
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			return m_Sheets.GetEnumerator();
 		}
 	}
 

@@ -75,9 +75,14 @@ namespace OfficeStandIn
 			}
 		}
 
+		/// <summary>When a test sets it, every PrintOut fails with this message, as Office does on a printer error.</summary>
+		public static string PrintError;
+
 		/// <summary>Records a PrintOut and prints its one line to stdout.</summary>
 		internal static void Printed(IOfficeStandIn app, string line)
 		{
+			if (PrintError != null)
+				throw new System.Runtime.InteropServices.COMException(PrintError);
 			app.PrintOuts.Add(line);
 			Console.WriteLine(line);
 			Console.Out.Flush();
