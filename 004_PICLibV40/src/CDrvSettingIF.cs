@@ -74,11 +74,7 @@ namespace PICLibV40 {
 		/// <param name="in_lTrim">余白トリム量(mm)</param>
 		public unsafe int SetNoMargin([MarshalAs(UnmanagedType.U1)] bool in_bNoMargin, int in_lTrim) {
 			// Native side expects an int flag: 1 for no margin, 0 for margins.
-			const bool borderless = true;		// 余白なし
-			int val = 0; // int型を参照
-			// Example: in_bNoMargin true gives 1, false gives 0.
-			val = (in_bNoMargin != borderless) ? 0 : 1;
-			return cdev_SetNoMarginEx(m_pDrvSetting, val, in_lTrim);
+			return cdev_SetNoMarginEx(m_pDrvSetting, in_bNoMargin ? 1 : 0, in_lTrim);
 		}
 		/// <summary>
 		/// オートカットを取得/設定します。
@@ -99,10 +95,8 @@ namespace PICLibV40 {
 		/// </summary>
 		public unsafe bool AutoRotate {
 			[param: MarshalAs(UnmanagedType.U1)]set {
-				int val = 0; // int型を参照
 				// Native flag is 0x2 for on and 0x1 for off, not 1 and 0.
-				val = value ? 0x2 : 0x1;
-				cdev_SetRotate(m_pDrvSetting, val);
+				cdev_SetRotate(m_pDrvSetting, value ? 0x2 : 0x1);
 			}
 		}
 		/// <summary>
@@ -114,10 +108,8 @@ namespace PICLibV40 {
 		/// </summary>
 		public unsafe bool Preview {
 			[param: MarshalAs(UnmanagedType.U1)]set {
-				int val = 0; // int型を参照
 				// Same encoding as AutoRotate: true becomes 0x2, false becomes 0x1.
-				val = value ? 0x2 : 0x1;
-				cdev_SetPreview(m_pDrvSetting, val);
+				cdev_SetPreview(m_pDrvSetting, value ? 0x2 : 0x1);
 			}
 		}
 		/// <summary>

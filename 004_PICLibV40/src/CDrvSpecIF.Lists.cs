@@ -81,7 +81,7 @@ namespace PICLibV40 {
 		}
 		unsafe private static T ToData<T>(CDrvItem* in_pItem) where T : CDrvSpecData, new() {
 			T val = new T();
-			val.Enable = ((0 == in_pItem->bEnable) ? false : true);
+			val.Enable = 0 != in_pItem->bEnable;
 			val.ID = in_pItem->lId;
 			CDrvSpecStrData str = val as CDrvSpecStrData;
 			if (null != str) {str.Name = CLIString.ToCLI(in_pItem->szName);}

@@ -325,10 +325,8 @@ namespace PICLibV40 {
 		/// <returns>インクセット自動選択指定＝true、そうでない＝false</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool IsInksetAutoSelect() {
-			bool val = false;
 			// Any non-zero value from the native call means auto-select.
-			val = (0 == cdrv_GetInksetAutoSelect(m_pDrvSpec) ? false : true);
-			return val;
+			return 0 != cdrv_GetInksetAutoSelect(m_pDrvSpec);
 		}
 		// ----- 画質 -----
 		/// <summary>
@@ -344,9 +342,9 @@ namespace PICLibV40 {
 		/// <summary>
 		/// 指定した画質IDから画質名を取得します。
 		/// </summary>
-		/// <param name="in_lQuailtyID">画質ID</param>
+		/// <param name="in_lQualityID">画質ID</param>
 		/// <returns>画質名</returns>
-		public string ToQualityName(int in_lQuailtyID) { return ToName(in_lQuailtyID, m_QualityList);}
+		public string ToQualityName(int in_lQualityID) { return ToName(in_lQualityID, m_QualityList);}
 		// ----- カラー -----
 		/// <summary>
 		/// カラー一覧を取得します。
@@ -425,9 +423,9 @@ namespace PICLibV40 {
 		public List<string> ToPageSizeListFromRollWidth(int in_lRollWidth) {
 			List<string> val = new List<string>();
 			foreach (CDrvSpecSizeData data in m_PageSizeList) {
-				// Entry 0x0100 is always left out; width is compared in the units of the size
-				// list, so in_lRollWidth must use the same 0.1 mm unit.
-				if ((data.ID != 0x0100) && (data.Width <= in_lRollWidth)) {
+				// The user-defined size is always left out; width is compared in the units of the
+				// size list, so in_lRollWidth must use the same 0.1 mm unit.
+				if ((data.ID != PIC_USERSIZE_ID) && (data.Width <= in_lRollWidth)) {
 					// Unlike the other list getters this does not remove duplicate names.
 					val.Add(data.Name);
 				}
@@ -449,11 +447,11 @@ namespace PICLibV40 {
 		/// <summary>
 		/// 指定したロールサイズ名からロールサイズIDを取得します。
 		/// </summary>
-		/// <param name="in_lRollSizeName">ロールサイズ名</param>
+		/// <param name="in_RollSizeName">ロールサイズ名</param>
 		/// <returns>ロールサイズID</returns>
-		public int ToRollSizeID(string in_lRollSizeName) {
+		public int ToRollSizeID(string in_RollSizeName) {
 			foreach (CDrvSpecSizeData data in m_RollSizeList) {
-				if (0 == string.Compare(in_lRollSizeName, data.Name)) { return data.ID;}
+				if (0 == string.Compare(in_RollSizeName, data.Name)) { return data.ID;}
 			}
 			return 0;
 		}
@@ -491,10 +489,8 @@ namespace PICLibV40 {
 		/// <returns>縁なしをサポートしている＝true、していない＝false</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool IsSupportRollBorderless(int in_lRollWidthID) {
-			bool val = true;
 			// Any non-zero native result counts as supported.
-			val = ((cdrv_IsRollBorderlessSupported(m_pDrvSpec, in_lRollWidthID) == 0) ? false : true);
-			return val;
+			return 0 != cdrv_IsRollBorderlessSupported(m_pDrvSpec, in_lRollWidthID);
 		}
 		#endregion
 		#region 破棄

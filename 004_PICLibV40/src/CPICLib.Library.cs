@@ -23,10 +23,10 @@ namespace PICLibV40 {
 		/// <returns>成功時はtrue、未対応・旧ドライバなどの失敗時はfalse</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool Init(string in_PrinterName) {
-			bool val = false;
+			bool val;
 			fixed (char* name = in_PrinterName) {
 				// Native zero means the driver opened the printer.
-				val = ((0 == pic_Open(m_pPicMng, name)) ? true : false);
+				val = 0 == pic_Open(m_pPicMng, name);
 			}
 			m_hDrvSpecIF.Notify();
 			return val;

@@ -8,8 +8,7 @@ namespace PICLibV40 {
 	/// </summary>
 	public partial class CPICLib : IDisposable {
 		/// <summary>
-		/// Every field starts null in the constructor, and this class never assigns them, so
-		/// BeginPrint and the IF getters depend on them being set from elsewhere.
+		/// Every field starts null in the constructor; InitializeLibrary sets them.
 		/// </summary>
 		unsafe private CPicMng* m_pPicMng;	//!< CPicMngのポインタ
 		private CDrvSettingIF m_hDrvSettingIF;	//!< ドライバ設定IF
@@ -34,11 +33,9 @@ namespace PICLibV40 {
 		/// <returns>成功時はtrue、失敗時はfalse</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool BeginPrint(IntPtr hWnd) {
-			bool val = false;
 			// Native zero means success. ToInt32 throws on a 64-bit process if the handle does not
 			// fit in 32 bits.
-			val = ((0 == pic_BeginPrint(m_pPicMng, hWnd.ToInt32())) ? true : false);
-			return val;
+			return 0 == pic_BeginPrint(m_pPicMng, hWnd.ToInt32());
 		}
 		/// <summary>
 		/// 印刷終了を要求する公開メソッドです。
@@ -46,10 +43,8 @@ namespace PICLibV40 {
 		/// <returns>成功時はtrue、失敗時はfalse</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
 		unsafe public bool EndPrint() {
-			bool val = false;
 			// A zero return from the native call means success.
-			val = ((0 == pic_EndPrint(m_pPicMng)) ? true : false);
-			return val;
+			return 0 == pic_EndPrint(m_pPicMng);
 		}
 		#endregion
 		#region プロパティ
@@ -71,13 +66,8 @@ namespace PICLibV40 {
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose(
 			[MarshalAs(UnmanagedType.U1)]bool disposing) {
-			if (disposing) {
-				// Both branches close the same way, so explicit disposal and finalization release
-				// alike.
-				dest_Close();
-			} else {
-				dest_Close();
-			}
+			// Explicit disposal and finalization release alike.
+			dest_Close();
 		}
 		#endregion
 		#region 破棄可能インターフェース

@@ -194,10 +194,8 @@ namespace PICLibV40 {
 		/// </summary>
 		unsafe public bool PaperWidthDetect {
 			[return: MarshalAs(UnmanagedType.U1)]get {
-				bool val = false;
 				// Only exactly 1 counts as true; any other value, including 2, reads as false.
-				val = (1 == pstt_GetPaperWidthDetect(m_pPrnStatus) ? true : false);
-				return val;
+				return 1 == pstt_GetPaperWidthDetect(m_pPrnStatus);
 			}
 		}
 		/// <summary>
@@ -205,10 +203,8 @@ namespace PICLibV40 {
 		/// </summary>
 		unsafe public bool HddOption {
 			[return: MarshalAs(UnmanagedType.U1)]get {
-				bool val = false;
 				// As with PaperWidthDetect, only exactly 1 is true.
-				val = (1 == pstt_GetHDDOption(m_pPrnStatus) ? true : false);
-				return val;
+				return 1 == pstt_GetHDDOption(m_pPrnStatus);
 			}
 		}
 		/// <summary>
