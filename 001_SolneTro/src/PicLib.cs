@@ -279,13 +279,11 @@ namespace SolneTro
         /// <returns>成功時 -- ソースID、失敗時 -- 0</returns>
         public int ToSourceID( string in_SourceName, out int nAttr, out int nEnlarge )
         {
-            object[] objAry;
             try
             { 
                 // The zeros fill the two by-reference slots. nAttr and nEnlarge are read back from
                 // positions 1 and 2 after the call.
-                object[] objarray = { in_SourceName, 0, 0 };
-                objAry = objarray;
+                object[] objAry = { in_SourceName, 0, 0 };
                 int nRet = this.CallMethod<int>( "ToSourceID", objAry );
                 nAttr    = (int)objAry[1];
                 nEnlarge = (int)objAry[2];
@@ -513,13 +511,13 @@ namespace SolneTro
         /// <summary>
         /// 印刷品質IDから印刷品質名称を取得
         /// </summary>
-        /// <param name="in_lQuailtyID">印刷品質ID</param>
+        /// <param name="in_lQualityID">印刷品質ID</param>
         /// <returns>印刷品質名称。失敗もしくは未対応時は""を返す</returns>
-        public string ToQualityName( int in_lQuailtyID )
+        public string ToQualityName( int in_lQualityID )
         {
             try
             {
-                object[] _objAry = {in_lQuailtyID};
+                object[] _objAry = {in_lQualityID};
                 return this.CallMethod<string>( "ToQualityName", _objAry );
             }
             catch 
@@ -692,12 +690,10 @@ namespace SolneTro
         /// <returns>成功時 -- 用紙サイズ名称、失敗時 -- "" (要素数0の文字列)</returns>
         public string ToPageSizeName( int in_lPageSizeID, out int lHeight, out int lWidth )
         {
-            object[] objAry;
             try
             {
                 // Position 0 is the input ID, and height and width come back in positions 1 and 2.
-                object[] _objAry = { in_lPageSizeID, 0, 0 };
-                objAry = _objAry;
+                object[] objAry = { in_lPageSizeID, 0, 0 };
                 string strRet = this.CallMethod<string>( "ToPageSizeName", objAry );
                 lHeight = (int)objAry[1];
                 lWidth  = (int)objAry[2];
@@ -724,13 +720,11 @@ namespace SolneTro
         /// UserDefinedPaperの最小値と最大値を取得する</remarks>
         public int GetUserDefinedPaperSizeRange( out int lMinHeight, out int lMinWidth, out int lMaxHeight, out int lMaxWidth )
         {
-            object[] objAry;
             try
             {
                 // All four slots are outputs, in the order minimum height, minimum width, maximum
                 // height, maximum width.
-                object[] _objAry = { 0, 0, 0, 0 };
-                objAry = _objAry;
+                object[] objAry = { 0, 0, 0, 0 };
                 int nRet   = this.CallMethod<int>( "GetUserDefinedPaperSizeRange", objAry );
                 lMinHeight = (int)objAry[0];
                 lMinWidth  = (int)objAry[1];
@@ -799,8 +793,8 @@ namespace SolneTro
             // exceptions raised outside the library call.
             try
             {
-                int nDummyWitdh;
-                return ToRollSizeName( in_lRollSizeID, out nDummyWitdh );
+                int nDummyWidth;
+                return ToRollSizeName( in_lRollSizeID, out nDummyWidth );
             }
             catch
             {
@@ -817,12 +811,10 @@ namespace SolneTro
         /// <returns>成功時：ロール幅名称、失敗時：""(要素数0のstring)</returns>
         public string ToRollSizeName( int in_lRollSizeID, out int lWidth )
         {
-            object[] objAry;
             try
             {
                 // Position 1 receives the roll width in tenths of a millimetre.
-                object[] _objAry = { in_lRollSizeID, 0 };
-                objAry = _objAry;
+                object[] objAry = { in_lRollSizeID, 0 };
                 string strRet = this.CallMethod<string>( "ToRollSizeName", objAry );
                 lWidth = (int)objAry[1];
                 return strRet;
@@ -1179,12 +1171,10 @@ namespace SolneTro
         /// </remarks>
         public int GetPageSize( out int lHeight, out int lWidth )
         {
-            object[] objAry;
             try
             {
                 // Both slots are outputs, height first and then width.
-                object[] _objAry = { 0, 0 };
-                objAry = _objAry;
+                object[] objAry = { 0, 0 };
                 int nRet = this.CallMethod<int>( "GetPageSize", objAry );
                 lHeight  = (int)objAry[0];
                 lWidth   = (int)objAry[1];
@@ -1216,8 +1206,7 @@ namespace SolneTro
             try
             {
                 object[] _objAry = { in_lHeight, in_lWidth };
-                int nRet = this.CallMethod<int>( "SetPageSize", _objAry );
-                return nRet;
+                return this.CallMethod<int>( "SetPageSize", _objAry );
             }
             catch
             { 
@@ -1234,12 +1223,10 @@ namespace SolneTro
         /// <returns>NoMargin設定</returns>
         public bool GetNoMargin( out int lTrim )
         {
-            object[] objAry;
             try
             {
                 // The single slot receives the trim length after the call.
-                object[] _objAry = { 0 };
-                objAry = _objAry;
+                object[] objAry = { 0 };
                 bool bRet = this.CallMethod<bool>( "GetNoMargin", objAry );
                 lTrim = (int)objAry[0];
                 return bRet;
@@ -1314,12 +1301,10 @@ namespace SolneTro
         /// </remarks>
         public int GetReduceEnlarge( out int lFitType, out int lSizeID )
         {
-            object[] objAry;
             try
             {
                 // Both slots are outputs, fit type first and then size ID.
-                object[] _objAry = { 0, 0 };
-                objAry = _objAry;
+                object[] objAry = { 0, 0 };
                 int nRet = this.CallMethod<int>( "GetReduceEnlarge", objAry );
                 lFitType = (int)objAry[0];
                 lSizeID  = (int)objAry[1];
@@ -1482,12 +1467,10 @@ namespace SolneTro
         /// <returns>成功 -- Operation.ERR_FAIL以外、失敗 -- Operation.ERR_FAIL</returns>
         public int RegisterUserDefinedPaperSize( string in_PaperSizeName, int in_lHeight, int in_lWidth, out int lID )
         {
-            object[] objAry;
             try
             {
                 // The fourth slot receives the ID of the newly registered size.
-                object[] _objAry  = { in_PaperSizeName, in_lHeight, in_lWidth, 0 };
-                objAry = _objAry;
+                object[] objAry = { in_PaperSizeName, in_lHeight, in_lWidth, 0 };
                 int nRet = this.CallMethod<int>( "RegisterUserDefinedPaperSize", objAry );
                 lID = (int)objAry[3];
                 return nRet;

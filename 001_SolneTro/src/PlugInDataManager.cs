@@ -120,18 +120,18 @@ namespace SolneTro
             {
                 try
                 {
-                    // Assigned before the try, so if reading the resource or querying printers
+                    // Assigned first, so if reading the resource or querying printers
                     // throws, the list stays partly filled or empty but not null.
                     m_PlugInSupportPrinters = new StringCollection();
 
                     StringCollection SupportList;
                     Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-                    using (Stream fontStream = assembly.GetManifestResourceStream(
+                    using (Stream xmlStream = assembly.GetManifestResourceStream(
                         "SolneTro.SupportPrinter.xml"))
                     {
-                        XmlManager XmlManager = new XmlManager();
-                        XmlManager.LoadXml(fontStream);
-                        SupportList = XmlManager.ReadPrinterXml(
+                        XmlManager xmlManager = new XmlManager();
+                        xmlManager.LoadXml(xmlStream);
+                        SupportList = xmlManager.ReadPrinterXml(
                             "device_id");
                     }
 
@@ -152,9 +152,9 @@ namespace SolneTro
                             StringComparison.OrdinalIgnoreCase))
                         {
                             String strDeviceID = m_PicLib.GetDeviceID(strPrinterName);
-                            foreach (String strSupportPorinter in SupportList)
+                            foreach (String strSupportPrinter in SupportList)
                             {
-                                if (strDeviceID.Equals(strSupportPorinter,
+                                if (strDeviceID.Equals(strSupportPrinter,
                                     StringComparison.OrdinalIgnoreCase))
                                 {
                                     // A supported printer that the library cannot initialise is
@@ -453,7 +453,7 @@ namespace SolneTro
             }
             int nRollWidthID;
             int nRollWidth;
-            int nWaitTime;
+            int nWidthDiff;
             // The strict check below means a distance of exactly 51 or more never matches.
             int nMin = 51;
             int nDetectRollWidth = this.PrnStatus.PaperWidth;
@@ -467,10 +467,10 @@ namespace SolneTro
                     this.DrvSpec.ToRollSizeName(nRollWidthID, out nRollWidth);
                     if (nRollWidth != 0)
                     {
-                        nWaitTime = Math.Abs((nRollWidth + ROLL_EDGE) - nDetectRollWidth);
-                        if (nWaitTime < nMin)
+                        nWidthDiff = Math.Abs((nRollWidth + ROLL_EDGE) - nDetectRollWidth);
+                        if (nWidthDiff < nMin)
                         {
-                            nMin = nWaitTime;
+                            nMin = nWidthDiff;
                             m_RollWidthId1 = nRollWidthID;
                             bRet = true;
                         }
@@ -489,10 +489,10 @@ namespace SolneTro
                     this.DrvSpec.ToRollSizeName(nRollWidthID, out nRollWidth);
                     if (nRollWidth != 0)
                     {
-                        nWaitTime = Math.Abs((nRollWidth + ROLL_EDGE) - nDetectRollWidth2);
-                        if (nWaitTime < nMin)
+                        nWidthDiff = Math.Abs((nRollWidth + ROLL_EDGE) - nDetectRollWidth2);
+                        if (nWidthDiff < nMin)
                         {
-                            nMin = nWaitTime;
+                            nMin = nWidthDiff;
                             m_RollWidthId2 = nRollWidthID;
                             bRet2 = true;
                         }
@@ -514,11 +514,7 @@ namespace SolneTro
                 }
             }
             // True if either roll matched, even when it is not the active roll.
-            if (bRet || bRet2)
-            {
-                return true;
-            }
-            return false;
+            return bRet || bRet2;
         }
 
         /// <summary>
@@ -579,9 +575,9 @@ namespace SolneTro
                 string inksetName = this.DrvSpec.ToInksetName(this.InkTypeId);
                 if (!this.DrvSpec.GetInksetList(mediaName).Contains(inksetName))
                 {
-                    foreach (string nInkName in this.DrvSpec.GetInksetList(mediaName))
+                    foreach (string strInkName in this.DrvSpec.GetInksetList(mediaName))
                     {
-                        nInkTypeId = this.DrvSpec.ToInksetID(nInkName);
+                        nInkTypeId = this.DrvSpec.ToInksetID(strInkName);
                         break;
                     }
                 }
@@ -798,10 +794,10 @@ namespace SolneTro
         /// Begin print.
         /// </summary>
         /// <param name="hWnd">Window handle.</param>
-        /// <param name="nInputWidth">[Mandoatory] Image (input) width (unit:100 micron)</param>
-        /// <param name="nInputHeight">[Mandoatory] Image (input) height (unit:100 micron)</param>
-        /// <param name="nOutputWidth">[Optoinal] Image (output) width(unit:100 micron), 0 when image (input) width is nil.</param>
-        /// <param name="nOutputHeight">[Optoinal] Image (output) height(unit:100 micron), 0 when image (input) height is nil.</param>
+        /// <param name="nInputWidth">[Mandatory] Image (input) width (unit:100 micron)</param>
+        /// <param name="nInputHeight">[Mandatory] Image (input) height (unit:100 micron)</param>
+        /// <param name="nOutputWidth">[Optional] Image (output) width(unit:100 micron), 0 when image (input) width is nil.</param>
+        /// <param name="nOutputHeight">[Optional] Image (output) height(unit:100 micron), 0 when image (input) height is nil.</param>
         /// <param name="bDocVertical">[Optional] Image (input) vertical, if true vertical, false landscape</param>
         /// <param name="bFitToRoll">[Optional] fit to roll value</param>
         /// <param name="nRollWidthId">[Optional] Roll width</param>
@@ -825,11 +821,11 @@ namespace SolneTro
         {
             // Mode 2 fits to roll width and mode 1 scales to the requested page; when bit 2 of the
             // source capability is clear, mode 3 is used for fit-to-roll instead.
-            int reduceEnlarge1 = 1;
-            int reduceEnlarge2 = 2;
+            int nScaleFitType = 1;
+            int nRollFitType = 2;
             if ((ReduceEnlargeType & 2) == 0)
             {
-                reduceEnlarge2 = 3;
+                nRollFitType = 3;
             }
 
             // Init runs again before the settings are written so each job starts from the
@@ -892,7 +888,7 @@ namespace SolneTro
             if (bFitToRoll)
             {
                 this.DrvSetting.PageSizeID = m_UserSizeID;
-                nRet = this.DrvSetting.SetReduceEnlarge(reduceEnlarge2, nRollWidthId);
+                nRet = this.DrvSetting.SetReduceEnlarge(nRollFitType, nRollWidthId);
             }
             else if ((nOutputHeight != 0 && nInputHeight != nOutputHeight) ||
                 (nOutputWidth != 0 && nInputWidth != nOutputWidth))
@@ -901,7 +897,7 @@ namespace SolneTro
                 this.DrvSetting.PageSizeID = m_UserSizeID;
                 // The return codes are added together, so a failure in either call gives a
                 // non-zero total.
-                nRet += this.DrvSetting.SetReduceEnlarge(reduceEnlarge1, 256);
+                nRet += this.DrvSetting.SetReduceEnlarge(nScaleFitType, 256);
             }
             else
             {
@@ -941,13 +937,11 @@ namespace SolneTro
         /// </summary>
         public bool EndPrint()
         {
-            bool bRet = false;
             if (m_UserSizeID != -1)
             {
                 this.DrvSetting.RemoveUserDefinedPaperSize(m_UserSizeID);
             }
-            bRet = m_PicLib.EndPrint();
-            return bRet;
+            return m_PicLib.EndPrint();
         }
 
         /// <summary>

@@ -15,12 +15,12 @@ namespace SolneTro
 		/// Pixels taken from the picture box width for the roll lead; the paper bitmap is
 		/// m_nPictWidth - ROLL_LEAD wide, and the scissors are drawn to the right of it.
 		/// </summary>
-		private const int ROLL_LEAD = 46;							// ロールの引き代[100μm]
+		private const int ROLL_LEAD = 46;							// ロールの引き代[pixel]
 		private const int PEN_WIDTH = 2;							// ペンの太さ[pixel]
 		/// <summary>
 		/// Used as a pixel inset on each side of the document area when printing is not borderless.
 		/// </summary>
-		private const int PAPER_EDGE = 8;							// プリンタの余白[100μm]
+		private const int PAPER_EDGE = 8;							// プリンタの余白[pixel]
 		private const string PREVIEW_STRING = "A";					// 表示文字列
 		private const string PREVIEW_STRING_FONT = "Arial";			// 表示文字列のフォント
 		private const int PAPER_SIZE_BMP_WIDTH = 80;				// 用紙サイズビットマップの幅[pixel]
@@ -155,7 +155,7 @@ namespace SolneTro
 				{
 					using (SolidBrush br = new SolidBrush(Color.FromArgb(131, 190, 232)))
 					{
-						g.FillRectangle(br, 0.0f, 0.0f, (float)nWidth, (float)nLength);
+						g.FillRectangle(br, 0.0f, 0.0f, nWidth, nLength);
 					}
 				}
 			}
@@ -269,7 +269,7 @@ namespace SolneTro
 							{
 								sf.Alignment = StringAlignment.Center;
 								sf.LineAlignment = StringAlignment.Center;
-								RectangleF stringRect = new RectangleF(0.0f, 0.0f, (float)bmpTemp.Width, (float)bmpTemp.Height);
+								RectangleF stringRect = new RectangleF(0.0f, 0.0f, bmpTemp.Width, bmpTemp.Height);
 								g.DrawString(PREVIEW_STRING, f, Brushes.Black, stringRect, sf);
 							}
 						}
@@ -467,8 +467,8 @@ namespace SolneTro
 				// into 300, the scale is 0.5. The returned bitmap may be m_bmpConnect itself.
 				if (m_bmpConnect.Height > m_nPictHeight)
 				{
-					double nScale = (double)m_nPictHeight / m_bmpConnect.Height;
-					bmp = new Bitmap(m_bmpConnect, (int)(m_nPictWidth * nScale + 0.5), m_nPictHeight);
+					double dScale = (double)m_nPictHeight / m_bmpConnect.Height;
+					bmp = new Bitmap(m_bmpConnect, (int)(m_nPictWidth * dScale + 0.5), m_nPictHeight);
 				}
 				else
 				{
@@ -606,14 +606,9 @@ namespace SolneTro
 			// 自動回転する条件
 			// ・文書は縦長
 			// ・ロールは文書が横に配置できる
-			bool bIsRotate = false;
 			// Rotation happens only when the document is taller than it is wide and its length
 			// still fits across the roll.
-			if (bAutoRotate && nDocumentLength > nDocumentWidth && nRollWidth >= nDocumentLength)
-			{
-				bIsRotate = true;
-			}
-			return bIsRotate;
+			return bAutoRotate && nDocumentLength > nDocumentWidth && nRollWidth >= nDocumentLength;
 		}
 		#endregion
 
@@ -727,9 +722,9 @@ namespace SolneTro
 			Bitmap bmpTemp = null;
 			// The bitmap from ResizeBmp may be m_bmpConnect itself, and disposing it here disposes
 			// m_bmpConnect; later calls replace that bitmap before using it.
-			using (Bitmap bmpTemp2 = ResizeBmp())
+			using (Bitmap bmpResized = ResizeBmp())
 			{
-				bmpTemp = ConnectBmpForPictureBox(bmpTemp2, RotateFlipType.RotateNoneFlipNone);
+				bmpTemp = ConnectBmpForPictureBox(bmpResized, RotateFlipType.RotateNoneFlipNone);
 			}
 			#endregion
 			return bmpTemp;
@@ -784,12 +779,12 @@ namespace SolneTro
 			#endregion
 			#region 用紙プレビューとロールをつなげる
 			Bitmap bmpTemp = null;
-			using (Bitmap bmpTemp2 = ResizeBmp())
+			using (Bitmap bmpResized = ResizeBmp())
 			{
 				// The final image is turned 90 degrees for landscape, while the glyph was already
 				// turned 270, so the glyph ends up upright.
 				eRotateType = (bVertical) ? RotateFlipType.RotateNoneFlipNone : RotateFlipType.Rotate90FlipNone;
-				bmpTemp = ConnectBmpForPictureBox(bmpTemp2, eRotateType);
+				bmpTemp = ConnectBmpForPictureBox(bmpResized, eRotateType);
 			}
 			#endregion
 			return bmpTemp;
