@@ -5,7 +5,6 @@ namespace Office2000.PowerPoint
 	using System.Runtime.CompilerServices;
 	using System.Reflection;
 	using System.Collections;
-	using Microsoft.Vbe.Interop;
 	
 	// dual Disp only interface
 	// uuid(9149349E-5A91-11CF-8700-00AA0060263B)
@@ -18,12 +17,12 @@ namespace Office2000.PowerPoint
 		//
 		// properties
 		//
-		[MethodImpl(MethodImplOptions.InternalCall)][DispId(-4), TypeLibFunc(1)] [return: MarshalAs( UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" )] new IEnumerator GetEnumerator();
+		[MethodImpl(MethodImplOptions.InternalCall)][DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)] [return: MarshalAs( UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" )] new IEnumerator GetEnumerator();
 		/// <summary>
-		/// DispId 10 is hidden from the type library by TypeLibFunc(1); it takes a plain int
+		/// DispId 10 is restricted in the type library; it takes a plain int
 		/// position, whereas Item below takes a variant index.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall)][DispId(10), TypeLibFunc(1)] [return: MarshalAs( UnmanagedType.Struct )] new object _Index( [In] int index );
+		[MethodImpl(MethodImplOptions.InternalCall)][DispId(10), TypeLibFunc(TypeLibFuncFlags.FRestricted)] [return: MarshalAs( UnmanagedType.Struct )] new object _Index( [In] int index );
 		/// <summary>
 		/// Redeclared with "new" so this interface keeps its own vtable slot and DispId 11 rather
 		/// than relying on the inherited Collection member.

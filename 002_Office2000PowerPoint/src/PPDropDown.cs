@@ -3,7 +3,6 @@ namespace Office2000.PowerPoint
 	using System;
 	using System.Runtime.InteropServices;
 	using System.Runtime.CompilerServices;
-	using Microsoft.Vbe.Interop;
 	
 	// dual Disp only interface
 	// uuid(914934B5-5A91-11CF-8700-00AA0060263B)
@@ -40,10 +39,10 @@ namespace Office2000.PowerPoint
 		[DispId(1010)] new float Width { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1010)] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1010)][param: In] set; }
 		[DispId(1011)] new float Height { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1011)] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1011)][param: In] set; }
 		/// <summary>
-		/// HWND is read-only and hidden by TypeLibFunc(1); it is a 32-bit int, so a handle wider
+		/// HWND is read-only and restricted in the type library; it is a 32-bit int, so a handle wider
 		/// than that cannot be represented through this member.
 		/// </summary>
-		[DispId(1012)] new int HWND { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1012), TypeLibFunc(1)] get; }
+		[DispId(1012)] new int HWND { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1012), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
 		/// <summary>
 		/// OnSetFocus and OnKillFocus hold handler names as BStr strings, not delegates; the
 		/// control resolves the name itself.
@@ -94,9 +93,9 @@ namespace Office2000.PowerPoint
 		[DispId(1010)] new float Width { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1010)] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1010)][param: In] set; }
 		[DispId(1011)] new float Height { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1011)] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1011)][param: In] set; }
 		/// <summary>
-		/// Read-only and hidden from the type library, as in PPDropDown.
+		/// Read-only and restricted in the type library, as in PPDropDown.
 		/// </summary>
-		[DispId(1012)] new int HWND { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1012), TypeLibFunc(1)] get; }
+		[DispId(1012)] new int HWND { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1012), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
 		[DispId(1013)] new string OnSetFocus { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1013)][return: MarshalAs( UnmanagedType.BStr )] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1013)][param: In][param: MarshalAs( UnmanagedType.BStr )] set; }
 		[DispId(1014)] new string OnKillFocus { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1014)][return: MarshalAs( UnmanagedType.BStr )] get; [MethodImpl(MethodImplOptions.InternalCall)][DispId(1014)][param: In][param: MarshalAs( UnmanagedType.BStr )] set; }
 		[DispId(1015)] new Tags Tags { [MethodImpl(MethodImplOptions.InternalCall)][DispId(1015)][return: MarshalAs( UnmanagedType.Interface )] get; }

@@ -48,11 +48,11 @@ namespace Office2000.PowerPoint
         float Height { [DispId(0x3f3), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(0x3f3), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
 
         /// <summary>
-        /// TypeLibFunc 1 marks the getter restricted, keeping it out of late-bound browsing. A
+        /// FRestricted marks the getter restricted, keeping it out of late-bound browsing. A
         /// 32-bit int holds the window handle, so it cannot carry a full 64-bit handle.
         /// </summary>
         [DispId(0x3f4)]
-        int HWND { [DispId(0x3f4), TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        int HWND { [DispId(0x3f4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// Event properties hold a macro name as a BSTR; a set replaces any earlier name.
@@ -102,7 +102,7 @@ namespace Office2000.PowerPoint
         string OnDoubleClick { [DispId(0x7d7), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x7d7), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
         /// <summary>
-        /// IndexerName renames the indexer to IsSelected for COM, matching the member behind DispId
+        /// IndexerName gives the indexer the .NET name IsSelected, the type library's name for DispId
         /// 0x3e7. Renaming it would break callers that bind by name.
         /// </summary>
         [IndexerName("IsSelected")]

@@ -57,7 +57,7 @@ namespace Office2000.PowerPoint {
 		/// A restricted getter with a 32-bit handle, as on the list box.
 		/// </summary>
 		[ DispId(1012)]
-		int HWND { [DispId(1012), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)] get; }
+		int HWND { [DispId(1012), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 		[ DispId(1013)]
 		string OnSetFocus { [DispId(1013), MethodImpl(MethodImplOptions.InternalCall)] [return : MarshalAs(UnmanagedType.BStr)] get;[param: In] [DispId(1013), MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }

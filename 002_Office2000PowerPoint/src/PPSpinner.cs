@@ -9,7 +9,7 @@ namespace Office2000.PowerPoint
 
 	[ComImport]
 	[Guid("914934B0-5A91-11CF-8700-00AA0060263B")]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface PPSpinner :
 			PPControl
 	{
@@ -119,9 +119,9 @@ namespace Office2000.PowerPoint
 		[DispId(1012)]
 		new	int HWND
 		{
-			// TypeLibFunc(1) marks this getter as hidden in the type library; it stays callable
+			// FRestricted marks this getter restricted in the type library; it stays callable
 			// from managed code.
-			[DispId(1012)][TypeLibFunc(1), MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(1012)][TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImplAttribute(MethodImplOptions.InternalCall)]
 			get;
 		}
 

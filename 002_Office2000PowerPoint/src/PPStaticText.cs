@@ -9,7 +9,7 @@ namespace Office2000.PowerPoint
 
 	[ComImport]
 	[Guid("914934AC-5A91-11CF-8700-00AA0060263B")]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface PPStaticText :
 			PPControl
 	{
@@ -116,9 +116,9 @@ namespace Office2000.PowerPoint
 		[DispId(1012)]
 		new	int HWND
 		{
-			// Hidden from type library browsers by TypeLibFunc(1), but still part of the slot
+			// Restricted in the type library, but still part of the slot
 			// layout, so it cannot be removed.
-			[DispId(1012)][TypeLibFunc(1), MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[DispId(1012)][TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImplAttribute(MethodImplOptions.InternalCall)]
 			get;
 		}
 
@@ -193,8 +193,7 @@ namespace Office2000.PowerPoint
 		}
 
 		/// <summary>
-		/// The value is the same int alias as ForegroundColor, and the shown code does not say
-		/// whether it takes effect while UseBackgroundColor is off.
+		/// The value is the same int alias (MsoRGBType) as ForegroundColor.
 		/// </summary>
 		[DispId(2004)]
 		[ComAliasName("Office2000.Core.MsoRGBType")]

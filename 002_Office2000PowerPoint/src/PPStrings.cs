@@ -13,7 +13,7 @@ namespace Office2000.PowerPoint
 	[ComImport]
 	[Guid("914934A9-5A91-11CF-8700-00AA0060263B")]
 	[DefaultMember("Item")]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	public interface PPStrings :
 			Collection
 	{
@@ -23,12 +23,12 @@ namespace Office2000.PowerPoint
 		/// </summary>
 		[DispId(-4)]
 		[return:MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-		[TypeLibFunc(1), MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImplAttribute(MethodImplOptions.InternalCall)]
 		new	System.Collections.IEnumerator GetEnumerator();
 
 		[DispId(10)]
 		[return:MarshalAs(UnmanagedType.Struct)]
-		[TypeLibFunc(1), MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImplAttribute(MethodImplOptions.InternalCall)]
 		new	object _Index([In] int index);
 
 		[DispId(11)]
@@ -45,7 +45,7 @@ namespace Office2000.PowerPoint
 		[DispId(0)]
 		[return:MarshalAs(UnmanagedType.BStr)]
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		new	string Item([In] int index);
+		string Item([In] int index);
 
 		/// <summary>
 		/// Add both takes and returns a BStr.

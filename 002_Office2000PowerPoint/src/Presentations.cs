@@ -8,8 +8,8 @@ namespace Office2000.PowerPoint
     using Office2000.Core;
 
     /// <summary>
-    /// Dual dispatch interface; DefaultMember("Item") makes Item the C# indexer target and matches
-    /// DispId 0.
+    /// Dual dispatch interface; DefaultMember("Item") matches DispId 0, the default member for
+    /// late-bound callers.
     /// </summary>
     [ComImport, Guid("91493462-5A91-11CF-8700-00AA0060263B"), DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface Presentations : Collection

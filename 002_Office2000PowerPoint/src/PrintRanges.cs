@@ -7,7 +7,7 @@ namespace Office2000.PowerPoint
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// DefaultMember("Item") matches DispId 0, so the indexer maps to Item.
+    /// DefaultMember("Item") matches DispId 0, so late-bound callers index through Item.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("9149345E-5A91-11CF-8700-00AA0060263B"), DefaultMember("Item")]
     public interface PrintRanges : Collection

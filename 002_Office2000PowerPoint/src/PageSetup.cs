@@ -7,12 +7,12 @@ namespace Office2000.PowerPoint {
     
     
     /// <summary>
-    /// PageSetup is a dual interface (type library flags 4288 = dual, nonextensible, dispatchable).
+    /// PageSetup is a dual interface.
     /// Calls are bound through its vtable, so members must stay in declaration order. Reordering,
     /// inserting or removing a member shifts every later slot and calls the wrong native method.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("91493466-5A91-11CF-8700-00AA0060263B")]
     public interface PageSetup {
         /// <summary>
@@ -122,7 +122,7 @@ namespace Office2000.PowerPoint {
     /// at 2000 with Parent, not at 2001 as in PageSetup.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("914934CC-5A91-11CF-8700-00AA0060263B")]
     public interface Pane {
         [DispId(2000)]
@@ -171,7 +171,7 @@ namespace Office2000.PowerPoint {
     /// index the collection directly.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("914934CB-5A91-11CF-8700-00AA0060263B")]
     [DefaultMember("Item")]
     public interface Panes : Collection {
@@ -181,7 +181,7 @@ namespace Office2000.PowerPoint {
         /// that it hides the Collection base member and keeps this vtable slot.
         /// </summary>
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d" +
             "50a3a")]
@@ -193,7 +193,7 @@ namespace Office2000.PowerPoint {
         /// as a boxed object whose type depends on the element.
         /// </summary>
         [DispId(10)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         object _Index([In()] int index);
@@ -234,7 +234,7 @@ namespace Office2000.PowerPoint {
     }
 
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("91493496-5A91-11CF-8700-00AA0060263B")]
     public interface ParagraphFormat {
         [DispId(2001)]
@@ -434,7 +434,7 @@ namespace Office2000.PowerPoint {
     /// slot and id.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("9149347D-5A91-11CF-8700-00AA0060263B")]
     public interface PictureFormat {
         [DispId(2001)]
@@ -611,7 +611,7 @@ namespace Office2000.PowerPoint {
     /// placeholder fills.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("91493477-5A91-11CF-8700-00AA0060263B")]
     public interface PlaceholderFormat {
         [DispId(2001)]
@@ -641,17 +641,16 @@ namespace Office2000.PowerPoint {
     }
 
     /// <summary>
-    /// Same collection layout as Panes: enumerator, restricted _Index, Count, Application, Parent,
-    /// then Item. Only the order of Parent and Item differs. The slot order must match the native
-    /// interface exactly.
+    /// Collection layout like Panes (enumerator, restricted _Index, Count, Application), but here
+    /// Parent comes before Item. The slot order must match the native interface exactly.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("91493476-5A91-11CF-8700-00AA0060263B")]
     [DefaultMember("Item")]
     public interface Placeholders : Collection {
         [DispId(-4)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d" +
             "50a3a")]
@@ -659,7 +658,7 @@ namespace Office2000.PowerPoint {
         new System.Collections.IEnumerator GetEnumerator();
 
         [DispId(10)]
-        [TypeLibFunc(((short)(1)))]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         object _Index([In()] int index);

@@ -12,7 +12,7 @@ namespace Office2000.PowerPoint
     /// wrong slot. The Guid must match the registered interface or the cast from a COM object
     /// fails.
     /// </summary>
-    [ComImport, Guid("914934B2-5A91-11CF-8700-00AA0060263B"), TypeLibType((short) 0x10d0)]
+    [ComImport, Guid("914934B2-5A91-11CF-8700-00AA0060263B"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface PPGroupBox : PPControl
     {
         /// <summary>
@@ -52,11 +52,11 @@ namespace Office2000.PowerPoint
         float Height { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f3)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f3)] [param: In] set; }
         /// <summary>
         /// HWND is marshaled as a 32-bit int, so a window handle held in a wider value on a 64-bit
-        /// process can be truncated here. TypeLibFunc flag 1 marks it restricted, hidden from
-        /// late-bound browsing.
+        /// process can be truncated here. FRestricted keeps it from late-bound
+        /// browsing.
         /// </summary>
         [DispId(0x3f4)]
-        int HWND { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f4), TypeLibFunc((short) 1)] get; }
+        int HWND { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f4), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
         /// <summary>
         /// OnSetFocus and OnKillFocus hold a handler name as text; nothing here checks that the
         /// name exists.
@@ -75,7 +75,7 @@ namespace Office2000.PowerPoint
     /// Same layout as PPGroupBox through DispId 0x3f8; only ResourceID is added after it, so keep
     /// the shared block identical and in order, or the slot for ResourceID moves.
     /// </summary>
-    [ComImport, Guid("914934AE-5A91-11CF-8700-00AA0060263B"), TypeLibType((short) 0x10d0)]
+    [ComImport, Guid("914934AE-5A91-11CF-8700-00AA0060263B"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface PPIcon : PPControl
     {
         [DispId(0x3e9)]
@@ -101,7 +101,7 @@ namespace Office2000.PowerPoint
         [DispId(0x3f3)]
         float Height { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f3)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f3)] [param: In] set; }
         [DispId(0x3f4)]
-        int HWND { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f4), TypeLibFunc((short) 1)] get; }
+        int HWND { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f4), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get; }
         [DispId(0x3f5)]
         string OnSetFocus { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f5)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f5)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x3f6)]

@@ -2,7 +2,6 @@ namespace Office2000.PowerPoint {
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Microsoft.Win32;
 using Office2000.Core;
 
 // Interface PPEditText
@@ -10,7 +9,7 @@ using Office2000.Core;
 //Usage: Public Text As PPEditText
 
 [ComImport]
-[TypeLibType(0x10D0)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("914934AD-5A91-11CF-8700-00AA0060263B")]
 public interface PPEditText : PPControl
 {
@@ -185,11 +184,11 @@ public interface PPEditText : PPControl
 	// Attributes: ReadOnly
 	[DispId(1012)]
 	new int HWND{
-		// TypeLibFunc 0x0001 is FRestricted. The member stays callable from .NET but is hidden
-		// from scripting and browsing tools.
+		// FRestricted: the member stays callable from .NET but is kept from scripting and
+		// browsing tools.
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(1012)]
-		[TypeLibFunc((short)0x0001)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		get;
 	}
 
@@ -327,7 +326,7 @@ public interface PPEditText : PPControl
 	[return: MarshalAs(UnmanagedType.BStr)]
 	string Text{
 		// The whole contents are copied as one BSTR on each get or set. Reading in a loop costs a
-		// cross-process round trip every time.
+		// COM call every time.
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(2005)]
 		[return: MarshalAs(UnmanagedType.BStr)]
@@ -381,7 +380,7 @@ public interface PPEditText : PPControl
 //Usage: Public Text As PPFrame
 
 [ComImport]
-[TypeLibType(0x10D0)]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 [Guid("914934B3-5A91-11CF-8700-00AA0060263B")]
 public interface PPFrame : PPControl
 {
@@ -548,7 +547,7 @@ public interface PPFrame : PPControl
 		// Restricted in the same way as the text box's HWND getter.
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(1012)]
-		[TypeLibFunc((short)0x0001)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		get;
 	}
 
