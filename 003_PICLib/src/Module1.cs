@@ -46,7 +46,7 @@ internal partial class Module1
 	internal unsafe static delegate*<void>* __onexitend_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static void* managedErrorHandle;
+	internal unsafe static void* lockHandle;
 
 	[FixedAddressValueType]
 	internal static int lockDepth;
@@ -548,9 +548,9 @@ internal partial class Module1
 	{
 		if (exitRegistered != 0 && Interlocked.Exchange(ref exitHandlerGuard, 1) == 0)
 		{
-			bool num = Interlocked.Decrement(ref hl) == 0;
+			bool lastUnload = Interlocked.Decrement(ref hl) == 0;
 			_app_exit_callback();
-			if (num)
+			if (lastUnload)
 			{
 				os();
 			}
@@ -567,9 +567,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool num = Interlocked.Decrement(ref hl) == 0;
+			bool lastUnload = Interlocked.Decrement(ref hl) == 0;
 			CallAppExitCallback();
-			if (num)
+			if (lastUnload)
 			{
 				os();
 			}
@@ -586,14 +586,14 @@ internal partial class Module1
 
 	/// <summary>
 	/// The count increment sits in an empty try's finally so it cannot be interrupted by a thread
-	/// abort. The flag then records exactly whether cleanup must undo it. The handle text set here
+	/// abort. countTaken then records exactly whether cleanup must undo it. The handle text set here
 	/// is the message used if loading throws.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	internal unsafe static void LoadModule(LanguageSupport* p)
 	{
-		bool flag = false;
+		bool countTaken = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -605,13 +605,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref hl);
-				flag = true;
+				countTaken = true;
 			}
 			oo(p);
 		}
 		catch (Exception exceptionObject)
 		{
-			if (flag)
+			if (countTaken)
 			{
 				CleanupOnFailure(p, exceptionObject);
 			}
@@ -619,7 +619,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (countTaken)
 			{
 				CleanupOnFailure(p, null);
 			}
@@ -719,8 +719,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void _Fac_tidy_m()
 	{
-		bool flag = false;
-		int num = 0;
+		bool lockTaken = false;
+		int lockKind = 0;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -730,8 +730,8 @@ internal partial class Module1
 			}
 			finally
 			{
-				LockitAcquire(num);
-				flag = true;
+				LockitAcquire(lockKind);
+				lockTaken = true;
 			}
 			while (jt != null)
 			{
@@ -742,9 +742,9 @@ internal partial class Module1
 		}
 		finally
 		{
-			if (flag)
+			if (lockTaken)
 			{
-				LockitRelease(num);
+				LockitRelease(lockKind);
 			}
 		}
 	}
@@ -771,7 +771,7 @@ internal partial class Module1
 			_AtModuleExit_m(&_Fac_tidy_m);
 		}
 		_Fac_node* ptr = (_Fac_node*)@new(8u);
-		bool flag = false;
+		bool constructed = false;
 		_Fac_node* result;
 		try
 		{
@@ -785,11 +785,11 @@ internal partial class Module1
 			{
 				result = null;
 			}
-			flag = true;
+			constructed = true;
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
 				delete((void*)ptr);
 			}
@@ -806,9 +806,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static ValueType GetLockHandle()
 	{
-		if ((nint)managedErrorHandle != (nint)0)
+		if (lockHandle != null)
 		{
-			IntPtr value = new IntPtr(managedErrorHandle);
+			IntPtr value = new IntPtr(lockHandle);
 			return GCHandle.FromIntPtr(value);
 		}
 		return null;
@@ -817,7 +817,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void SetLockObject(object value)
 	{
-		managedErrorHandle = null;
+		lockHandle = null;
 		qd(value);
 	}
 
@@ -834,7 +834,7 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			object val = new object();
-			managedErrorHandle = null;
+			lockHandle = null;
 			qd(val);
 			lockDepth = 0;
 		}
@@ -923,9 +923,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			lf = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -943,8 +942,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -1114,14 +1112,14 @@ internal partial class Module1
 			*(int*)((nint)(void*)p + (nint)64) = 1;
 		}
 		*(int*)((nint)(void*)p + (nint)68) = 1;
-		int num = vx(*(CPicMng**)((nint)(void*)p + (nint)1868));
-		if (num == 0 && in_bNoMargin != 0)
+		int result = vx(*(CPicMng**)((nint)(void*)p + (nint)1868));
+		if (result == 0 && in_bNoMargin != 0)
 		{
 			*(int*)((nint)(void*)p + (nint)1084) = in_lTrim;
 			*(int*)((nint)(void*)p + (nint)1088) = 1;
-			num = vx(*(CPicMng**)((nint)(void*)p + (nint)1868));
+			result = vx(*(CPicMng**)((nint)(void*)p + (nint)1868));
 		}
-		return num;
+		return result;
 	}
 
 	internal unsafe static int SettingGetAutoCut(CDrvSetting* p)
@@ -1166,9 +1164,9 @@ internal partial class Module1
 		return wg(*(CPicMng**)((nint)(void*)p + (nint)1868));
 	}
 
-	internal unsafe static int SpecHasOptionFlag(CDrvSpec* p)
+	internal unsafe static int SpecIsInksetAutoSelect(CDrvSpec* p)
 	{
-		return MngHasOptionFlag(*(CPicMng**)((nint)(void*)p + (nint)18004));
+		return MngIsInksetAutoSelect(*(CPicMng**)((nint)(void*)p + (nint)18004));
 	}
 
 	internal unsafe static int SpecGetQualityCount(CDrvSpec* p)
@@ -1285,13 +1283,13 @@ internal partial class Module1
 	/// Result 11 from the check maps to 0 (not supported). Any other nonzero result maps to 1, and
 	/// 0 stays 0.
 	/// </summary>
-	internal unsafe static int SpecCheckRollWidth(CDrvSpec* p, int in_lRollWidthID)
+	internal unsafe static int SpecIsRollBorderlessSupported(CDrvSpec* p, int in_lRollWidthID)
 	{
 		int result = 0;
-		int num = vo(*(CPicMng**)((nint)(void*)p + (nint)18004), in_lRollWidthID);
-		if (num != 11)
+		int lSupport = vo(*(CPicMng**)((nint)(void*)p + (nint)18004), in_lRollWidthID);
+		if (lSupport != 11)
 		{
-			result = ((num != 0) ? 1 : 0);
+			result = ((lSupport != 0) ? 1 : 0);
 		}
 		return result;
 	}
@@ -1336,7 +1334,7 @@ internal partial class Module1
 		return (CDrvSpecIF)gCHandle.Target;
 	}
 
-	internal unsafe static void SpecSetInterface(CDrvSpec* p, CDrvSpecIF drvSpecIF)
+	internal unsafe static void SpecSetObserver(CDrvSpec* p, CDrvSpecIF drvSpecIF)
 	{
 		SetSpecInterface((SpecInterfaceHandleSlot*)((nint)(void*)p + (nint)18008), drvSpecIF);
 	}
@@ -1398,25 +1396,25 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int MngInitialize(CPicMng* p, char* lpctPrinterName)
 	{
-		int num = vq(p, lpctPrinterName, 1);
-		if (num == 0)
+		int result = vq(p, lpctPrinterName, 1);
+		if (result == 0)
 		{
-			num = vv(p);
-			if (num != 0)
+			result = vv(p);
+			if (result != 0)
 			{
-				return num;
+				return result;
 			}
-			num = vw(p);
-			if (num != 0)
+			result = vw(p);
+			if (result != 0)
 			{
-				return num;
+				return result;
 			}
 			if (MngIsSupportedPrinter(p) == 0)
 			{
-				num = 11;
+				result = 11;
 			}
 		}
-		return num;
+		return result;
 	}
 
 	internal unsafe static int MngIsSupportedPrinter(CPicMng* p)
@@ -1425,7 +1423,7 @@ internal partial class Module1
 		return (vo(p, 1) == 11) ? 0 : 1;
 	}
 
-	internal unsafe static int MngHasOptionFlag(CPicMng* p)
+	internal unsafe static int MngIsInksetAutoSelect(CPicMng* p)
 	{
 		int result = 0;
 		if ((*(int*)((nint)(void*)p + (nint)68) & 2) != 0)
@@ -1491,10 +1489,10 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int MngSetData(CPicMng* p, int in_lItemID, PIC_DATAW* picData)
 	{
-		int num = um(*(CPicFunc**)((nint)(void*)p + (nint)12), in_lItemID, picData);
+		int result = um(*(CPicFunc**)((nint)(void*)p + (nint)12), in_lItemID, picData);
 		vv(p);
 		vw(p);
-		return num;
+		return result;
 	}
 
 	internal unsafe static int MngGetRange(CPicMng* p, int in_lItemID, PIC_RANGEW* picRange, PIC_RANGEDATAW** picRangeData)
@@ -1555,12 +1553,12 @@ internal partial class Module1
 
 	internal unsafe static int MngGetPrinterSpec(CPicMng* p, PICEX_PRINTERPARAM_SPECW* io_Spec)
 	{
-		int num = 8;
+		int result = 8;
 		if (*(int*)((nint)(void*)p + (nint)8) != 0)
 		{
-			num = us(*(CPicFunc**)((nint)(void*)p + (nint)12), io_Spec);
+			result = us(*(CPicFunc**)((nint)(void*)p + (nint)12), io_Spec);
 		}
-		return num;
+		return result;
 	}
 
 	internal unsafe static int MngUpdate(CPicMng* p)
@@ -1706,10 +1704,10 @@ internal partial class Module1
 			StatusSetInkset(p, *in_pParam);
 			return;
 		case 39:
-			// Both flags come from the same first byte of the parameter: bit 0x08 for flag A and
-			// bit 0x40 for flag B.
-			StatusSetSpecFlagA(p, in_pParam);
-			StatusSetSpecFlagB(p, in_pParam);
+			// Both flags come from the same first byte of the parameter: bit 0x08 for paper width
+			// detection and bit 0x40 for the HDD option.
+			StatusSetPaperWidthDetect(p, in_pParam);
+			StatusSetHddOption(p, in_pParam);
 			return;
 		case 40:
 			return;
@@ -1813,12 +1811,12 @@ internal partial class Module1
 		return (int*)((nint)(void*)p + (nint)32);
 	}
 
-	internal unsafe static int StatusGetCounterA(CPrnStatus* p)
+	internal unsafe static int StatusGetSourceId(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)12);
 	}
 
-	internal unsafe static int StatusGetCounterB(CPrnStatus* p)
+	internal unsafe static int StatusGetActiveRoll(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)16);
 	}
@@ -1866,9 +1864,9 @@ internal partial class Module1
 		// is shorter than 5 bytes, the size goes negative and the loop copies nothing. At most 64
 		// bytes are copied, and no terminator is written by this method, so the buffer relies on
 		// StatusClear zeroing it.
-		int num = 5;
-		in_pJobName += num;
-		in_JobNameSize -= num;
+		int headerSize = 5;
+		in_pJobName += headerSize;
+		in_JobNameSize -= headerSize;
 		if (in_JobNameSize > 64)
 		{
 			in_JobNameSize = 64;
@@ -1920,7 +1918,7 @@ internal partial class Module1
 		return *(int*)((nint)(void*)p + (nint)24);
 	}
 
-	internal unsafe static void StatusSetSpecFlagA(CPrnStatus* p, byte* in_pPrinterSpec2)
+	internal unsafe static void StatusSetPaperWidthDetect(CPrnStatus* p, byte* in_pPrinterSpec2)
 	{
 		if ((*in_pPrinterSpec2 & 8) != 0)
 		{
@@ -1932,12 +1930,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int StatusGetSpecFlagA(CPrnStatus* p)
+	internal unsafe static int StatusGetPaperWidthDetect(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)1356);
 	}
 
-	internal unsafe static void StatusSetSpecFlagB(CPrnStatus* p, byte* in_pPrinterSpec2)
+	internal unsafe static void StatusSetHddOption(CPrnStatus* p, byte* in_pPrinterSpec2)
 	{
 		if ((*in_pPrinterSpec2 & 0x40) != 0)
 		{
@@ -1949,7 +1947,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int StatusGetSpecFlagB(CPrnStatus* p)
+	internal unsafe static int StatusGetHddOption(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)1372);
 	}
@@ -2012,12 +2010,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int StatusGetMediaIdA(CPrnStatus* p)
+	internal unsafe static int StatusGetMediaId(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)1376);
 	}
 
-	internal unsafe static int StatusGetMediaIdB(CPrnStatus* p)
+	internal unsafe static int StatusGetMediaId2(CPrnStatus* p)
 	{
 		return *(int*)((nint)(void*)p + (nint)1380);
 	}

@@ -32,7 +32,7 @@ namespace PICLib
 		public void Dispose()
 		{
 			Dispose(true);
-			// Dispose(true) has already run the cleanup, so the finalizer is suppressed.
+			// There is no finalizer; the call only follows the standard Dispose pattern.
 			GC.SuppressFinalize(this);
 		}
 
@@ -49,8 +49,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetCopies(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetCopies(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -62,8 +61,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetOrientation(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetOrientation(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -75,8 +73,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetSource(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetSource(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -99,8 +96,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetQuality(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetQuality(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -112,8 +108,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetColor(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetColor(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -125,8 +120,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetColorManagementEx(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetColorManagementEx(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -138,8 +132,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetPaperSize(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetPaperSize(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -149,8 +142,7 @@ namespace PICLib
 
 		public unsafe int SetPageSize(int in_lHeight, int in_lWidth)
 		{
-			int result = Module1.SettingSetPaperSize(this.m_pDrvSetting, in_lHeight, in_lWidth);
-			return result;
+			return Module1.SettingSetPaperSize(this.m_pDrvSetting, in_lHeight, in_lWidth);
 		}
 
 		/// <summary>
@@ -159,16 +151,14 @@ namespace PICLib
 		public unsafe int SetNoMargin(bool in_bNoMargin, int in_lTrim)
 		{
 			int noMargin = in_bNoMargin ? 1 : 0;
-			int result = Module1.SettingSetNoMargin(this.m_pDrvSetting, noMargin, in_lTrim);
-			return result;
+			return Module1.SettingSetNoMargin(this.m_pDrvSetting, noMargin, in_lTrim);
 		}
 
 		public unsafe int AutoCut
 		{
 			get
 			{
-				int result = Module1.SettingGetAutoCut(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetAutoCut(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -178,8 +168,7 @@ namespace PICLib
 
 		public unsafe int SetReduceEnlarge(int in_lFitType, int in_lSizeID)
 		{
-			int result = NativeMethods.SetReduceEnlarge(this.m_pDrvSetting, in_lFitType, in_lSizeID);
-			return result;
+			return NativeMethods.SetReduceEnlarge(this.m_pDrvSetting, in_lFitType, in_lSizeID);
 		}
 
 		/// <summary>
@@ -226,8 +215,7 @@ namespace PICLib
 		{
 			get
 			{
-				int result = Module1.SettingGetHddOption(this.m_pDrvSetting);
-				return result;
+				return Module1.SettingGetHddOption(this.m_pDrvSetting);
 			}
 			set
 			{
@@ -237,8 +225,7 @@ namespace PICLib
 
 		public unsafe int RemoveUserDefinedPaperSize(int in_lID)
 		{
-			int result = Module1.SettingDeleteUserPaper(this.m_pDrvSetting, in_lID);
-			return result;
+			return Module1.SettingDeleteUserPaper(this.m_pDrvSetting, in_lID);
 		}
 
 		/// <summary>
@@ -246,14 +233,12 @@ namespace PICLib
 		/// </summary>
 		public unsafe int SetToDriver()
 		{
-			int result = Module1.SettingUpdate(this.m_pDrvSetting);
-			return result;
+			return Module1.SettingUpdate(this.m_pDrvSetting);
 		}
 
 		public unsafe int PrintDialog()
 		{
-			int result = NativeMethods.PrintDialog(this.m_pDrvSetting);
-			return result;
+			return NativeMethods.PrintDialog(this.m_pDrvSetting);
 		}
 
 		/// <summary>

@@ -17,8 +17,7 @@ namespace PICLib
 			{
 				get
 				{
-					bool bEnable = this.m_bEnable;
-					return bEnable;
+					return this.m_bEnable;
 				}
 				set
 				{
@@ -30,8 +29,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lID = this.m_lID;
-					return lID;
+					return this.m_lID;
 				}
 				set
 				{
@@ -48,8 +46,7 @@ namespace PICLib
 			{
 				get
 				{
-					string text = this.m_strName;
-					return text;
+					return this.m_strName;
 				}
 				set
 				{
@@ -67,8 +64,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lAttr = this.m_lAttr;
-					return lAttr;
+					return this.m_lAttr;
 				}
 				set
 				{
@@ -80,8 +76,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lEnlarge = this.m_lEnlarge;
-					return lEnlarge;
+					return this.m_lEnlarge;
 				}
 				set
 				{
@@ -99,8 +94,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lInksetID = this.m_lInksetID;
-					return lInksetID;
+					return this.m_lInksetID;
 				}
 				set
 				{
@@ -112,8 +106,7 @@ namespace PICLib
 			{
 				get
 				{
-					string strInksetName = this.m_strInksetName;
-					return strInksetName;
+					return this.m_strInksetName;
 				}
 				set
 				{
@@ -131,8 +124,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lWidth = this.m_lWidth;
-					return lWidth;
+					return this.m_lWidth;
 				}
 				set
 				{
@@ -144,8 +136,7 @@ namespace PICLib
 			{
 				get
 				{
-					int lHeight = this.m_lHeight;
-					return lHeight;
+					return this.m_lHeight;
 				}
 				set
 				{
@@ -231,20 +222,15 @@ namespace PICLib
 		/// </summary>
 		private static List<string> ToStringList(List<CDrvSpecIF.CDrvSpecStrData> in_DataList)
 		{
-			List<string> list = null;
-			CDrvSpecIF.CDrvSpecStrData current = null;
-			list = new List<string>();
-			List<string> result;
-			foreach (CDrvSpecIF.CDrvSpecStrData current2 in in_DataList)
+			List<string> list = new List<string>();
+			foreach (CDrvSpecIF.CDrvSpecStrData current in in_DataList)
 			{
-				current = current2;
 				if (!list.Contains(current.Name))
 				{
 					list.Add(current.Name);
 				}
 			}
-			result = list;
-			return result;
+			return list;
 		}
 
 		/// <summary>
@@ -252,19 +238,14 @@ namespace PICLib
 		/// </summary>
 		private static int ToID(string in_Name, List<CDrvSpecIF.CDrvSpecStrData> in_DataList)
 		{
-			CDrvSpecIF.CDrvSpecStrData current = null;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecStrData current2 in in_DataList)
+			foreach (CDrvSpecIF.CDrvSpecStrData current in in_DataList)
 			{
-				current = current2;
 				if (string.Compare(in_Name, current.Name) == 0)
 				{
-					result = current.ID;
-					return result;
+					return current.ID;
 				}
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>
@@ -272,39 +253,29 @@ namespace PICLib
 		/// </summary>
 		private static string ToName(int in_lId, List<CDrvSpecIF.CDrvSpecStrData> in_DataList)
 		{
-			CDrvSpecIF.CDrvSpecStrData current = null;
-			string result;
-			foreach (CDrvSpecIF.CDrvSpecStrData current2 in in_DataList)
+			foreach (CDrvSpecIF.CDrvSpecStrData current in in_DataList)
 			{
-				current = current2;
 				if (in_lId == current.ID)
 				{
-					result = current.Name;
-					return result;
+					return current.Name;
 				}
 			}
-			result = "";
-			return result;
+			return "";
 		}
 
 		public List<string> SourceList
 		{
 			get
 			{
-				List<string> list = null;
-				CDrvSpecIF.CDrvSpecSourceData current = null;
-				list = new List<string>();
-				List<string> result;
-				foreach (CDrvSpecIF.CDrvSpecSourceData current2 in this.m_SourceList)
+				List<string> list = new List<string>();
+				foreach (CDrvSpecIF.CDrvSpecSourceData current in this.m_SourceList)
 				{
-					current = current2;
 					if (!list.Contains(current.Name))
 					{
 						list.Add(current.Name);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
@@ -315,21 +286,16 @@ namespace PICLib
 		{
 			out_lAttr = 0;
 			out_lEnlarge = 0;
-			CDrvSpecIF.CDrvSpecSourceData current = null;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecSourceData current2 in this.m_SourceList)
+			foreach (CDrvSpecIF.CDrvSpecSourceData current in this.m_SourceList)
 			{
-				current = current2;
 				if (string.Compare(in_SourceName, current.Name) == 0)
 				{
 					out_lAttr = current.Attribute;
 					out_lEnlarge = current.Enlarge;
-					result = current.ID;
-					return result;
+					return current.ID;
 				}
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		public string ToSourceName(int in_lSourceID)
@@ -342,14 +308,11 @@ namespace PICLib
 			}
 			else
 			{
-				CDrvSpecIF.CDrvSpecSourceData current = null;
-				foreach (CDrvSpecIF.CDrvSpecSourceData current2 in this.m_SourceList)
+				foreach (CDrvSpecIF.CDrvSpecSourceData current in this.m_SourceList)
 				{
-					current = current2;
 					if (in_lSourceID == current.ID)
 					{
-						result = current.Name;
-						return result;
+						return current.Name;
 					}
 				}
 				result = "";
@@ -361,20 +324,15 @@ namespace PICLib
 		{
 			get
 			{
-				List<string> list = null;
-				CDrvSpecIF.CDrvSpecMediaData current = null;
-				list = new List<string>();
-				List<string> result;
-				foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+				List<string> list = new List<string>();
+				foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 				{
-					current = current2;
 					if (!list.Contains(current.Name))
 					{
 						list.Add(current.Name);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
@@ -383,20 +341,15 @@ namespace PICLib
 		/// </summary>
 		public List<string> GetInksetList(string in_MediaName)
 		{
-			CDrvSpecIF.CDrvSpecMediaData current = null;
-			List<string> list = null;
-			list = new List<string>();
-			List<string> result;
-			foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+			List<string> list = new List<string>();
+			foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 			{
-				current = current2;
 				if (string.Compare(in_MediaName, current.Name) == 0 && !list.Contains(current.InksetName))
 				{
 					list.Add(current.InksetName);
 				}
 			}
-			result = list;
-			return result;
+			return list;
 		}
 
 		/// <summary>
@@ -405,24 +358,19 @@ namespace PICLib
 		/// </summary>
 		public int ToMediaID(string in_MediaName, string in_InksetName)
 		{
-			CDrvSpecIF.CDrvSpecMediaData current = null;
-			int iD = 0;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+			int lID = 0;
+			foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 			{
-				current = current2;
 				if (string.Compare(in_MediaName, current.Name) == 0)
 				{
-					iD = current.ID;
+					lID = current.ID;
 					if (string.Compare(in_InksetName, current.InksetName) == 0)
 					{
-						result = iD;
-						return result;
+						return lID;
 					}
 				}
 			}
-			result = iD;
-			return result;
+			return lID;
 		}
 
 		public string ToMediaName(int in_lMediaID)
@@ -434,14 +382,11 @@ namespace PICLib
 			}
 			else
 			{
-				CDrvSpecIF.CDrvSpecMediaData current = null;
-				foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+				foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 				{
-					current = current2;
 					if (in_lMediaID == current.ID)
 					{
-						result = current.Name;
-						return result;
+						return current.Name;
 					}
 				}
 				result = "";
@@ -461,14 +406,11 @@ namespace PICLib
 			}
 			else
 			{
-				CDrvSpecIF.CDrvSpecMediaData current = null;
-				foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+				foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 				{
-					current = current2;
 					if (in_lMediaID == current.ID)
 					{
-						result = current.InksetName;
-						return result;
+						return current.InksetName;
 					}
 				}
 				result = "";
@@ -478,19 +420,14 @@ namespace PICLib
 
 		public int ToInksetID(string in_InksetName)
 		{
-			CDrvSpecIF.CDrvSpecMediaData current = null;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+			foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 			{
-				current = current2;
 				if (string.Compare(in_InksetName, current.InksetName) == 0)
 				{
-					result = current.InksetID;
-					return result;
+					return current.InksetID;
 				}
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		public string ToInksetName(int in_lInksetID)
@@ -502,14 +439,11 @@ namespace PICLib
 			}
 			else
 			{
-				CDrvSpecIF.CDrvSpecMediaData current = null;
-				foreach (CDrvSpecIF.CDrvSpecMediaData current2 in this.m_MediaList)
+				foreach (CDrvSpecIF.CDrvSpecMediaData current in this.m_MediaList)
 				{
-					current = current2;
 					if (in_lInksetID == current.InksetID)
 					{
-						result = current.InksetName;
-						return result;
+						return current.InksetName;
 					}
 				}
 				result = "";
@@ -522,54 +456,43 @@ namespace PICLib
 		/// </summary>
 		public unsafe bool IsInksetAutoSelect()
 		{
-			bool result = false;
-			if (Module1.SpecHasOptionFlag(this.m_pDrvSpec) != 0)
-			{
-				result = true;
-			}
-			return result;
+			return Module1.SpecIsInksetAutoSelect(this.m_pDrvSpec) != 0;
 		}
 
 		public List<string> QualityList
 		{
 			get
 			{
-				List<string> result = CDrvSpecIF.ToStringList(this.m_QualityList);
-				return result;
+				return CDrvSpecIF.ToStringList(this.m_QualityList);
 			}
 		}
 
 		public int ToQualityID(string in_QualityName)
 		{
-			int result = CDrvSpecIF.ToID(in_QualityName, this.m_QualityList);
-			return result;
+			return CDrvSpecIF.ToID(in_QualityName, this.m_QualityList);
 		}
 
 		public string ToQualityName(int in_lQuailtyID)
 		{
-			string result = CDrvSpecIF.ToName(in_lQuailtyID, this.m_QualityList);
-			return result;
+			return CDrvSpecIF.ToName(in_lQuailtyID, this.m_QualityList);
 		}
 
 		public List<string> ColorList
 		{
 			get
 			{
-				List<string> result = CDrvSpecIF.ToStringList(this.m_ColorList);
-				return result;
+				return CDrvSpecIF.ToStringList(this.m_ColorList);
 			}
 		}
 
 		public int ToColorID(string in_ColorName)
 		{
-			int result = CDrvSpecIF.ToID(in_ColorName, this.m_ColorList);
-			return result;
+			return CDrvSpecIF.ToID(in_ColorName, this.m_ColorList);
 		}
 
 		public string ToColorName(int in_lColorID)
 		{
-			string result = CDrvSpecIF.ToName(in_lColorID, this.m_ColorList);
-			return result;
+			return CDrvSpecIF.ToName(in_lColorID, this.m_ColorList);
 		}
 
 		/// <summary>
@@ -579,20 +502,15 @@ namespace PICLib
 		{
 			get
 			{
-				List<int> list = null;
-				CDrvSpecIF.CDrvSpecData current = null;
-				list = new List<int>();
-				List<int> result;
-				foreach (CDrvSpecIF.CDrvSpecData current2 in this.m_ColorManagementExList)
+				List<int> list = new List<int>();
+				foreach (CDrvSpecIF.CDrvSpecData current in this.m_ColorManagementExList)
 				{
-					current = current2;
 					if (!list.Contains(current.ID))
 					{
 						list.Add(current.ID);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
@@ -600,38 +518,28 @@ namespace PICLib
 		{
 			get
 			{
-				List<string> list = null;
-				CDrvSpecIF.CDrvSpecSizeData current = null;
-				list = new List<string>();
-				List<string> result;
-				foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_PageSizeList)
+				List<string> list = new List<string>();
+				foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_PageSizeList)
 				{
-					current = current2;
 					if (!list.Contains(current.Name))
 					{
 						list.Add(current.Name);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
 		public int ToPageSizeID(string in_PageSizeName)
 		{
-			CDrvSpecIF.CDrvSpecSizeData current = null;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_PageSizeList)
+			foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_PageSizeList)
 			{
-				current = current2;
 				if (string.Compare(in_PageSizeName, current.Name) == 0)
 				{
-					result = current.ID;
-					return result;
+					return current.ID;
 				}
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>
@@ -641,21 +549,16 @@ namespace PICLib
 		{
 			out_lHeight = 0;
 			out_lWidth = 0;
-			CDrvSpecIF.CDrvSpecSizeData current = null;
-			string result;
-			foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_PageSizeList)
+			foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_PageSizeList)
 			{
-				current = current2;
 				if (in_lPageSizeID == current.ID)
 				{
 					out_lHeight = current.Height;
 					out_lWidth = current.Width;
-					result = current.Name;
-					return result;
+					return current.Name;
 				}
 			}
-			result = "";
-			return result;
+			return "";
 		}
 
 		/// <summary>
@@ -664,13 +567,9 @@ namespace PICLib
 		/// </summary>
 		public List<string> ToPageSizeListFromRollWidth(int in_lRollWidth)
 		{
-			CDrvSpecIF.CDrvSpecSizeData current = null;
-			List<string> list = null;
-			list = new List<string>();
-			List<string> result;
-			foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_PageSizeList)
+			List<string> list = new List<string>();
+			foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_PageSizeList)
 			{
-				current = current2;
 				if (current.ID != 256)
 				{
 					if (current.Width <= in_lRollWidth)
@@ -679,46 +578,35 @@ namespace PICLib
 					}
 				}
 			}
-			result = list;
-			return result;
+			return list;
 		}
 
 		public List<string> RollSizeList
 		{
 			get
 			{
-				List<string> list = null;
-				CDrvSpecIF.CDrvSpecSizeData current = null;
-				list = new List<string>();
-				List<string> result;
-				foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_RollSizeList)
+				List<string> list = new List<string>();
+				foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_RollSizeList)
 				{
-					current = current2;
 					if (!list.Contains(current.Name))
 					{
 						list.Add(current.Name);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
 		public int ToRollSizeID(string in_lRollSizeName)
 		{
-			CDrvSpecIF.CDrvSpecSizeData current = null;
-			int result;
-			foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_RollSizeList)
+			foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_RollSizeList)
 			{
-				current = current2;
 				if (string.Compare(in_lRollSizeName, current.Name) == 0)
 				{
-					result = current.ID;
-					return result;
+					return current.ID;
 				}
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		public string ToRollSizeName(int in_lRollSizeID, out int out_lWidth)
@@ -732,20 +620,18 @@ namespace PICLib
 			else
 			{
 				out_lWidth = 0;
-				CDrvSpecIF.CDrvSpecSizeData current = null;
-				foreach (CDrvSpecIF.CDrvSpecSizeData current2 in this.m_RollSizeList)
+				foreach (CDrvSpecIF.CDrvSpecSizeData current in this.m_RollSizeList)
 				{
-					current = current2;
 					if (in_lRollSizeID == current.ID)
 					{
 						out_lWidth = current.Width;
-						int lMin = 0;
-						int lKind = 0;
-						int lMax = 0;
+						int lMinHeight = 0;
+						int lMinWidth = 0;
+						int lMaxHeight = 0;
 						int lMaxWidth = 0;
 						// The width is capped at 60 below the user-defined maximum, and only when
 						// that range query returns 0. For example, a max of 1000 caps 980 to 940.
-						if (GetUserDefinedPaperSizeRange(out lMin, out lKind, out lMax, out lMaxWidth) == 0 && out_lWidth > (lMaxWidth - 60))
+						if (GetUserDefinedPaperSizeRange(out lMinHeight, out lMinWidth, out lMaxHeight, out lMaxWidth) == 0 && out_lWidth > (lMaxWidth - 60))
 						{
 							out_lWidth = lMaxWidth - 60;
 						}
@@ -769,8 +655,7 @@ namespace PICLib
 							out_lWidth = 9084;
 							break;
 						}
-						result = current.Name;
-						return result;
+						return current.Name;
 					}
 				}
 				result = "";
@@ -782,41 +667,33 @@ namespace PICLib
 		{
 			get
 			{
-				List<string> result = CDrvSpecIF.ToStringList(this.m_AutoCutList);
-				return result;
+				return CDrvSpecIF.ToStringList(this.m_AutoCutList);
 			}
 		}
 
 		public int ToAutoCutID(string in_AutoCutName)
 		{
-			int result = CDrvSpecIF.ToID(in_AutoCutName, this.m_AutoCutList);
-			return result;
+			return CDrvSpecIF.ToID(in_AutoCutName, this.m_AutoCutList);
 		}
 
 		public string ToAutoCutName(int in_lAutoCutID)
 		{
-			string result = CDrvSpecIF.ToName(in_lAutoCutID, this.m_AutoCutList);
-			return result;
+			return CDrvSpecIF.ToName(in_lAutoCutID, this.m_AutoCutList);
 		}
 
 		public List<int> ReduceEnlargeList
 		{
 			get
 			{
-				List<int> list = null;
-				CDrvSpecIF.CDrvSpecData current = null;
-				list = new List<int>();
-				List<int> result;
-				foreach (CDrvSpecIF.CDrvSpecData current2 in this.m_ReduceEnlargeList)
+				List<int> list = new List<int>();
+				foreach (CDrvSpecIF.CDrvSpecData current in this.m_ReduceEnlargeList)
 				{
-					current = current2;
 					if (!list.Contains(current.ID))
 					{
 						list.Add(current.ID);
 					}
 				}
-				result = list;
-				return result;
+				return list;
 			}
 		}
 
@@ -825,24 +702,19 @@ namespace PICLib
 		/// </summary>
 		public unsafe bool IsSupportRollBorderless(int in_lRollWidthID)
 		{
-			bool result = true;
-			if (Module1.SpecCheckRollWidth(this.m_pDrvSpec, in_lRollWidthID) == 0)
-			{
-				result = false;
-			}
-			return result;
+			return Module1.SpecIsRollBorderlessSupported(this.m_pDrvSpec, in_lRollWidthID) != 0;
 		}
 
 		public unsafe CDrvSpec* DrvSpec
 		{
 			// Registers this object as the observer, then fills the lists at once so the lookups
-			// never see an empty pointer state.
+			// work as soon as the pointer is set.
 			set
 			{
 				this.m_pDrvSpec = value;
 				// This object registers itself with the native spec so that later driver changes
 				// call Notify.
-				Module1.SpecSetInterface(this.m_pDrvSpec, this);
+				Module1.SpecSetObserver(this.m_pDrvSpec, this);
 				this.Notify();
 			}
 		}

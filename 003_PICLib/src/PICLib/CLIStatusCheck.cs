@@ -39,12 +39,12 @@ namespace PICLib
 
         public static unsafe int getPrinterSourceID(CPrnStatus* p)
         {
-            return Module1.StatusGetCounterA(p);
+            return Module1.StatusGetSourceId(p);
         }
 
         public static unsafe int getPrinterActiveRoll(CPrnStatus* p)
         {
-            return Module1.StatusGetCounterB(p);
+            return Module1.StatusGetActiveRoll(p);
         }
 
         public static unsafe int getPrinterInksetID(CPrnStatus* p)
@@ -54,12 +54,12 @@ namespace PICLib
 
         public static unsafe int getPrinterMediaID(CPrnStatus* p)
         {
-            return Module1.StatusGetMediaIdA(p);
+            return Module1.StatusGetMediaId(p);
         }
 
         public static unsafe int getPrinterMediaID2(CPrnStatus* p)
         {
-            return Module1.StatusGetMediaIdB(p);
+            return Module1.StatusGetMediaId2(p);
         }
 
         public static unsafe int getPrinterPaperWidth(CPrnStatus* p)
@@ -72,15 +72,15 @@ namespace PICLib
             return Module1.StatusGetSecondPaperWidth(p);
         }
 
-        // Flag A comes from bit 0x08 of the spec byte, flag B from bit 0x40.
+        // Paper width detection comes from bit 0x08 of the spec byte, the HDD option from bit 0x40.
         public static unsafe int getPrinterPaperWidthDetectOption(CPrnStatus* p)
         {
-            return Module1.StatusGetSpecFlagA(p);
+            return Module1.StatusGetPaperWidthDetect(p);
         }
 
         public static unsafe int getPrinterHddOption(CPrnStatus* p)
         {
-            return Module1.StatusGetSpecFlagB(p);
+            return Module1.StatusGetHddOption(p);
         }
 
         public static unsafe int getPrinterInkCartridgeCount(CPrnStatus* p)

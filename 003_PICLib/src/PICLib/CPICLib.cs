@@ -13,8 +13,8 @@ namespace PICLib
 		private CPrnStatusIF m_hPrnStatusIF;
 
 		/// <summary>
-		/// All handles start null; the wrappers returned by the properties stay null until set
-		/// elsewhere.
+		/// All handles start null; the wrappers returned by the properties stay null until
+		/// InitializeLibrary runs.
 		/// </summary>
 		public unsafe CPICLib()
 		{
@@ -49,13 +49,8 @@ namespace PICLib
 
 		public unsafe bool BeginPrint(IntPtr hWnd)
 		{
-			bool result = false;
 			// The window handle is narrowed to 32 bits. A native 0 means success.
-			if (NativeMethods.BeginPrint(this.m_pPicMng, hWnd.ToInt32()) == 0)
-			{
-				result = true;
-			}
-			return result;
+			return NativeMethods.BeginPrint(this.m_pPicMng, hWnd.ToInt32()) == 0;
 		}
 
 		/// <summary>
@@ -63,20 +58,14 @@ namespace PICLib
 		/// </summary>
 		public unsafe bool EndPrint()
 		{
-			bool result = false;
-			if (NativeMethods.EndPrint(this.m_pPicMng) == 0)
-			{
-				result = true;
-			}
-			return result;
+			return NativeMethods.EndPrint(this.m_pPicMng) == 0;
 		}
 
 		public CDrvSettingIF DrvSettingIF
 		{
 			get
 			{
-				CDrvSettingIF result = this.m_hDrvSettingIF;
-				return result;
+				return this.m_hDrvSettingIF;
 			}
 		}
 
@@ -84,8 +73,7 @@ namespace PICLib
 		{
 			get
 			{
-				CDrvSpecIF result = this.m_hDrvSpecIF;
-				return result;
+				return this.m_hDrvSpecIF;
 			}
 		}
 
@@ -93,8 +81,7 @@ namespace PICLib
 		{
 			get
 			{
-				CPrnStatusIF result = this.m_hPrnStatusIF;
-				return result;
+				return this.m_hPrnStatusIF;
 			}
 		}
 	}

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 
 namespace PICLib
 {
@@ -16,7 +15,7 @@ namespace PICLib
         /// </summary>
         unsafe CPrnStatus* m_pPrnStatus;
 
-        // Default constructor: sets status to null
+        // Default constructor: the status pointer stays null until PrnStatus is set
         public CPrnStatusIF()
         {
         }
@@ -94,9 +93,8 @@ namespace PICLib
 
             // The pointer is fetched before the bounds test but only dereferenced after it passes.
             p = CLIStatusCheck.getPrinterWarningCode(m_pPrnStatus);        // p points to first element of array of warning codes
-            // The count is read again here instead of through WarningCount, so the test and the
-            // read use the same record state; an UpdateStatus from another thread between them is
-            // not guarded against.
+            // The count is read straight from the record; an UpdateStatus from another thread
+            // between this test and the read below is not guarded against.
             if (in_Num >= 0 && CLIStatusCheck.getPrinterWarningCount(m_pPrnStatus) > in_Num) // Make sure caller isn't asking for index beyond which it should be
             {
                 ret = (WarningCodeValue)(p[in_Num]);  // WarningCount tells us num valid entries, so we're OK
@@ -341,10 +339,10 @@ namespace PICLib
         /// <summary>
         /// Both paths end in ReleaseUnmanaged; the flag only chooses whether Destruct wraps it.
         /// </summary>
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            /// Custom disposer
-            if (p)
+            // Custom disposer
+            if (disposing)
             {
                 // Explicit dispose
                 Destruct();
@@ -359,7 +357,7 @@ namespace PICLib
         #region IDisposable Members
 
         /// <summary>
-        /// This is called by the Microsoft .NET system to Dispose of any typed and managed memory resources.
+        /// Releases this wrapper; the native status record is not freed (see the class summary).
         /// </summary>
         public void Dispose()
         {
