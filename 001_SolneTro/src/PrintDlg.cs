@@ -118,7 +118,7 @@ namespace SolneTro
 
             RollPaperWidthLabel.Text = Properties.Resources.IDS_LABEL_ROLL_PAPER_WIDTH;
             PrinterLabel.Text = Properties.Resources.IDS_LABEL_PRINTER;
-            MadiaTypeLabel.Text = Properties.Resources.IDS_LABEL_MEDIA_TYPE;
+            MediaTypeLabel.Text = Properties.Resources.IDS_LABEL_MEDIA_TYPE;
             InkTypeLabel.Text = Properties.Resources.IDS_LABEL_INK_TYPE;
             PrintQualityLabel.Text = Properties.Resources.IDS_LABEL_PRINT_QUALITY;
             AutoCutLabel.Text = Properties.Resources.IDS_LABEL_AUTO_CUT;
@@ -718,8 +718,8 @@ namespace SolneTro
             dlgRoll.Init(m_OfficeApp.Vertical, m_OfficeApp.PaperWidth, m_OfficeApp.PaperHeight);
 
 
-            //Get roll width in mm, add margin for comboboxes at right side..
-            int nRollWidthMm = LayoutRollWidth();
+            //Get roll width (0.1 mm) including the roll edge margin.
+            int nRollWidth = LayoutRollWidth();
 
             //Create if needed
             if (dlgDefine == null)
@@ -730,7 +730,7 @@ namespace SolneTro
             }
 
             //Always recreate ( size of document possibly changed ).
-            dlgDefine.InitDefineSizeComboBox(m_DrvSpec.ToPageSizeListFromRollWidth(nRollWidthMm), "");
+            dlgDefine.InitDefineSizeComboBox(m_DrvSpec.ToPageSizeListFromRollWidth(nRollWidth), "");
 
 
             //Create if needed
@@ -767,7 +767,7 @@ namespace SolneTro
             }
 
             //Always recreate ( size of document possibly changed ).
-            dlgUser.Init(nRollWidthMm, minSize, maxSize, docSize);
+            dlgUser.Init(nRollWidth, minSize, maxSize, docSize);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace SolneTro
         {
             // The roll width is computed once and passed to whichever panel is visible. At most
             // one of the three panels is visible at a time.
-            int rollWidthMm = LayoutRollWidth();
+            int rollWidth = LayoutRollWidth();
 
             //ロールにあわせるダイアログ処理
             if (dlgRoll != null && dlgRoll.Visible)
@@ -810,7 +810,7 @@ namespace SolneTro
             //定義サイズにあわせるダイアログ処理
             else if (dlgDefine != null && dlgDefine.Visible)
             {
-                UpdateLayoutDefine(rollWidthMm);
+                UpdateLayoutDefine(rollWidth);
             }
             //ユーザー指定サイズにあわせるダイアログ処理
             else if (dlgUser != null && dlgUser.Visible)
@@ -824,7 +824,7 @@ namespace SolneTro
                 Size minSize = new Size(minWidth, minHeight);
                 Size maxSize = new Size(maxWidth, maxHeight);
 
-                UpdateLayoutUser(rollWidthMm, minSize, maxSize);
+                UpdateLayoutUser(rollWidth, minSize, maxSize);
             }
         }
 
@@ -844,8 +844,8 @@ namespace SolneTro
             // layout or preview".
             if (width != 0)
             {
-                // For example, a roll that resolves to 610 becomes 670 after the margin is added.
-                width += 60;
+                // For example, the 24 inch roll (6036) becomes 6096 after the margin is added.
+                width += PlugInDataManager.ROLL_EDGE;
             }
             return width;
         }
@@ -1005,10 +1005,10 @@ namespace SolneTro
                 if (AutoCutSelectComboBox.Items.Count > 0 && AutoCutSelectComboBox.Text.Length == 0)
                 {
                     AutoCutSelectComboBox.SelectedIndex = 0;
-                    // The value 6 is the edge-cut code, matching item 0 and the default in
+                    // CUT_EDGE is the edge-cut code, matching item 0 and the default in
                     // AutoCutSelectComboBox_SelectedIndexChanged. This is set directly because the
                     // SelectedIndexChanged handler skips values equal to AutoCut.
-                    m_DataManager.AutoCut = 6;
+                    m_DataManager.AutoCut = PlugInDataManager.CUT_EDGE;
                 }
             }
             catch
@@ -1025,23 +1025,22 @@ namespace SolneTro
         {
             string select = AutoCutSelectComboBox.Text;
 
-            // Codes used here: 6 for edge cut, 1 for no cut, 2 for no edge. Any other text maps to
-            // 6.
-            int nAutoCut = 6;   //デフォルトは切り落とし
+            // Any other text maps to CUT_EDGE.
+            int nAutoCut = PlugInDataManager.CUT_EDGE;   //デフォルトは切り落とし
             if (select == Properties.Resources.IDS_CUT_NO)
             {
-                nAutoCut = 1;
+                nAutoCut = PlugInDataManager.NO_CUT;
             }
             else if (select == Properties.Resources.IDS_CUT_NO_EDGE)
             {
-                nAutoCut = 2;
+                nAutoCut = PlugInDataManager.CUT_NO_EDGE;
             }
 
             // Only a real change acts, so rebuilding the combo to the same value shows no message
             // and no redraw.
             if (m_DataManager.AutoCut != nAutoCut)
             {
-                if (nAutoCut == 2)
+                if (nAutoCut == PlugInDataManager.CUT_NO_EDGE)
                 {
                     // The timer is paused while the message box is up, so no tick redraws under
                     // it.
@@ -1250,7 +1249,7 @@ namespace SolneTro
                     m_OfficeApp.Print();
 
                     int sleepTime = EnvironmentManager.PrintWaitTime * 1000;
-                    if ((int)m_OfficeApp.Version >= 2010 && m_OfficeApp.ApplicationType == OfficeApp.AppType.PowerPoint)
+                    if (m_OfficeApp.Version >= OfficeApp.OfficeVersion.Office2010 && m_OfficeApp.ApplicationType == OfficeApp.AppType.PowerPoint)
                     {
                         sleepTime += 3;
                     }
@@ -1328,20 +1327,20 @@ namespace SolneTro
                 {
                     // A page width of 0 cannot reach this division, because the branch requires
                     // width > height.
-                    nOutputWidth = (int)((((double)nRollWidth * (double)nOriginalPageHeight) / (double)nOriginalPageWidth) + 0.5);
+                    nOutputWidth = (int)((double)nRollWidth * nOriginalPageHeight / nOriginalPageWidth + 0.5);
                     nOutputHeight = nRollWidth;
                     return;
                 }
                 else if (!dlgRoll.VerticalRadioButtonChecked && (nOriginalPageHeight > nOriginalPageWidth))
                 {
-                    nOutputWidth = (int)((((double)nRollWidth * (double)nOriginalPageWidth) / (double)nOriginalPageHeight) + 0.5);
+                    nOutputWidth = (int)((double)nRollWidth * nOriginalPageWidth / nOriginalPageHeight + 0.5);
                     nOutputHeight = nRollWidth;
                     return;
                 }
                 else if (dlgRoll.VerticalRadioButtonChecked && (nOriginalPageWidth < nOriginalPageHeight))
                 {
                     nOutputWidth = nRollWidth;
-                    nOutputHeight = (int)((((double)nRollWidth * (double)nOriginalPageHeight) / (double)nOriginalPageWidth) + 0.5);
+                    nOutputHeight = (int)((double)nRollWidth * nOriginalPageHeight / nOriginalPageWidth + 0.5);
                     return;
                 }
 
@@ -1349,13 +1348,13 @@ namespace SolneTro
                 // Here the width is the roll and the height is roll×W/H. A page height of 0 makes
                 // the division infinite before the cast.
                 nOutputWidth = nRollWidth;
-                nOutputHeight = (int)((((double)nRollWidth * (double)nOriginalPageWidth) / (double)nOriginalPageHeight) + 0.5);
+                nOutputHeight = (int)((double)nRollWidth * nOriginalPageWidth / nOriginalPageHeight + 0.5);
                 return;
             }
             //定義サイズにあわせるダイアログ処理
             else if (LayoutSelectComboBox.Text == Properties.Resources.IDS_LAYOUT_DEFINE)
             {
-                int nPageSizeID = m_DrvSpec.ToPageSizeID(dlgDefine.DefineSizeComboStatus);
+                int nPageSizeID = m_DrvSpec.ToPageSizeID(dlgDefine.SelectedDefineSize);
                 // The driver returns the page size as (height, width). Note that the out arguments
                 // are in that order.
                 m_DrvSpec.ToPageSizeName(nPageSizeID, out nOutputHeight, out nOutputWidth);
@@ -1449,21 +1448,21 @@ namespace SolneTro
             }
 
             // The ink warning only applies to printers that switch inksets automatically. It fires
-            // when the requested inkset is non-zero and differs from the printer's.
+            // when the printer reports a non-zero inkset that differs from the one this print needs.
             if (m_DrvSpec.IsInksetAutoSelect())
             {
-                int nSelectPrinterInkSetID = 0;
+                int nTargetInkSetID = 0;
                 if (m_bUserSettingFlag)
                 {
-                    nSelectPrinterInkSetID = m_nUserInkTypeId;
+                    nTargetInkSetID = m_nUserInkTypeId;
                 }
                 else
                 {
-                    nSelectPrinterInkSetID = m_DataManager.GetPrinterMediaInksetID();
+                    nTargetInkSetID = m_DataManager.GetPrinterMediaInksetID();
                 }
 
-                int nSelectInkSetID = m_DataManager.InkTypeId;
-                if (nSelectInkSetID != 0 && nSelectPrinterInkSetID != nSelectInkSetID)
+                int nPrinterInkSetID = m_DataManager.InkTypeId;
+                if (nPrinterInkSetID != 0 && nTargetInkSetID != nPrinterInkSetID)
                 {
                     warningList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_INK_CHANGE));
                     SetWarningIcon(InkTypePictureBox);
@@ -1472,7 +1471,7 @@ namespace SolneTro
         }
 
         /// <summary>
-        /// ユーザが選択した値と、プリンタで取得できるデータとの差異表示を行う
+        /// プリンタ設定が解釈できない(不明)項目をエラー表示する
         /// </summary>
         /// <param name="errorList">エラー要素</param>
         private void SetUnknownError(List<ListBoxItemManager> errorList)
@@ -1518,21 +1517,21 @@ namespace SolneTro
                 return;
             }
 
-            //変形後サイズが指定の縦横比であるかを判定する
+            //変形後サイズがユーザ指定範囲内であるかを判定する
             int cx = 0;
             int cy = 0;
             CalculateOutPutPreviewSize(width, out cx, out cy);
 
-            int minYmm = 0;     //ユーザ指定サイズ 下限
-            int minXmm = 0;     //ユーザ指定サイズ 下限
-            int maxYmm = 0;     //ユーザ指定サイズ 上限
-            int maxXmm = 0;     //ユーザ指定サイズ 上限
+            int minWidth = 0;      //ユーザ指定サイズ 下限
+            int minHeight = 0;     //ユーザ指定サイズ 下限
+            int maxWidth = 0;      //ユーザ指定サイズ 上限
+            int maxHeight = 0;     //ユーザ指定サイズ 上限
             // The output size is checked against the driver's user-defined size range. Any side
             // outside it adds an error, which disables printing.
-            m_DrvSpec.GetUserDefinedPaperSizeRange(out minXmm, out minYmm, out maxXmm, out maxYmm);
+            m_DrvSpec.GetUserDefinedPaperSizeRange(out minHeight, out minWidth, out maxHeight, out maxWidth);
 
             //ユーザ指定範囲を超過している
-            if ((cx > maxYmm) || (cx < minYmm) || (cy > maxXmm) || (cy < minXmm))
+            if ((cx > maxWidth) || (cx < minWidth) || (cy > maxHeight) || (cy < minHeight))
             {
                 errorList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Error, Properties.Resources.IDS_ERROR_MEDIA_SIZE));
             }
@@ -1557,7 +1556,7 @@ namespace SolneTro
             catch
             {
                 // A null here would be added to the list and then fail in ListViewDraw's loop.
-                // That loop's catch would leave the list and the print button as they were before.
+                // That loop's catch would leave the print button as it was, with the list only partly filled.
                 return null;
             }
         }
@@ -1612,13 +1611,13 @@ namespace SolneTro
                 DisposePictureBoxImage(ref MediaTypePictureBox);
                 DisposePictureBoxImage(ref InkTypePictureBox);
 
-                List<ListBoxItemManager> item = new List<ListBoxItemManager>();
+                List<ListBoxItemManager> alertList = new List<ListBoxItemManager>();
 
                 //原紙サイズ・メディア設定の解釈ができないデータ(aio情報が無い場合など)のチェック
-                SetUnknownError(item);
+                SetUnknownError(alertList);
 
                 //用紙サイズ設定によるエラーチェック
-                SetPaperSizeError(item);
+                SetPaperSizeError(alertList);
 
                 //エラー表示
                 StatusCodeValue eStatus = m_PrnStatus.StatusCode;
@@ -1627,45 +1626,45 @@ namespace SolneTro
                 if (eStatus == StatusCodeValue.unknown)
                 {
                     //通信エラー
-                    item.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Error, Properties.Resources.IDS_ERROR_NETWORK));
+                    alertList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Error, Properties.Resources.IDS_ERROR_NETWORK));
                 }
                 else
                 {
                     if (eStatus == StatusCodeValue.error)
                     {
                         //プリンタエラー
-                        item.Add(m_DataManager.ToErrorString());
+                        alertList.Add(m_DataManager.ToErrorString());
                     }
                     else if (eStatus != StatusCodeValue.ready)
                     {
                         //未印刷ステータス
-                        item.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_READY));
+                        alertList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_READY));
                     }
 
                     if (!m_PrnStatus.PaperWidthDetect)
                     {
-                        item.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_WIDTH_FIND));
+                        alertList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_WIDTH_FIND));
                         SetWarningIcon(PaperWidthPictureBox);
                     }
 
                     if (!m_DataManager.IsRollSource())
                     {
-                        item.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_PAPER_FEEDER));
+                        alertList.Add(CreateErrorWarning(ListBoxItemManager.ImageType.Warning, Properties.Resources.IDS_WARNING_PAPER_FEEDER));
                     }
                 }
 
                 //プリンタ設定固有エラー
                 foreach (ListBoxItemManager i in m_DataManager.PrinterWarning())
                 {
-                    item.Add(i);
+                    alertList.Add(i);
                 }
 
                 //プリンタ設定警告
-                SettingWarning(item);
+                SettingWarning(alertList);
 
                 bool bButtonEna = true;
                 EWListView.Items.Clear();
-                foreach (ListBoxItemManager i in item)
+                foreach (ListBoxItemManager i in alertList)
                 {
                     // The index follows the order used in InitListView: 0 is the error icon and 1
                     // is the warning icon.
@@ -1739,7 +1738,7 @@ namespace SolneTro
         }
 
         /// <summary>
-        /// プレビュー変更ボタン クリック処理
+        /// ロールにあわせる 縦横ラジオ変更処理
         /// </summary>
         /// <param name="sender">オブジェクト</param>
         /// <param name="e">イベント引数</param>
@@ -1748,7 +1747,7 @@ namespace SolneTro
             ListViewDraw();     //警告表示
             DrawPreview();
 
-            // In the borderless mode of this branch, whether borderless can be offered depends on
+            // In Epic borderless mode, whether borderless can be offered depends on
             // orientation, so the cut list is rebuilt.
             if (m_DataManager.IsEpicBorderless)
             {
@@ -1884,15 +1883,15 @@ namespace SolneTro
             if (LayoutSelectComboBox.Text == Properties.Resources.IDS_LAYOUT_ROLL)
             {
                 // A page dimension of 0 leaves the height at 0 instead of dividing by zero. For
-                // example, roll 670 and page 2100×2970 with vertical checked gives height
-                // 670×2970/2100+0.5 = 948.
+                // example, roll 6096 and page 2100×2970 with vertical checked gives height
+                // 6096×2970/2100+0.5 = 8621.
                 if (dlgRoll.VerticalRadioButtonChecked)
                 {
                     //縦にあわせる場合、出力サイズ幅はロールにあわせ、ロールと原稿の比率で高さを決める。
                     nOutputWidth = nRollWidth;
                     if (nOriginalPageWidth != 0)
                     {
-                        nOutputHeight = (int)(((double)nRollWidth * (double)nOriginalPageHeight) / (double)nOriginalPageWidth + 0.5);
+                        nOutputHeight = (int)((double)nRollWidth * nOriginalPageHeight / nOriginalPageWidth + 0.5);
                     }
                 }
                 else
@@ -1901,7 +1900,7 @@ namespace SolneTro
                     nOutputWidth = nRollWidth;
                     if (nOriginalPageHeight != 0)
                     {
-                        nOutputHeight = (int)(((double)nRollWidth * (double)nOriginalPageWidth) / (double)nOriginalPageHeight + 0.5);
+                        nOutputHeight = (int)((double)nRollWidth * nOriginalPageWidth / nOriginalPageHeight + 0.5);
                     }
                 }
             }
@@ -1910,9 +1909,9 @@ namespace SolneTro
             else if (LayoutSelectComboBox.Text == Properties.Resources.IDS_LAYOUT_DEFINE)
             {
                 // If no defined size is selected, the output stays 0×0.
-                if (!String.IsNullOrEmpty(dlgDefine.DefineSizeComboStatus))
+                if (!String.IsNullOrEmpty(dlgDefine.SelectedDefineSize))
                 {
-                    int nPageSizeID = m_DrvSpec.ToPageSizeID(dlgDefine.DefineSizeComboStatus);
+                    int nPageSizeID = m_DrvSpec.ToPageSizeID(dlgDefine.SelectedDefineSize);
                     m_DrvSpec.ToPageSizeName(nPageSizeID, out nOutputHeight, out nOutputWidth);
                     return;
                 }
@@ -2105,7 +2104,7 @@ namespace SolneTro
             this.SelectedMediaTypeLabel = new System.Windows.Forms.Label();
             this.SelectedRollWidthLabel = new System.Windows.Forms.Label();
             this.InkTypeLabel = new System.Windows.Forms.Label();
-            this.MadiaTypeLabel = new System.Windows.Forms.Label();
+            this.MediaTypeLabel = new System.Windows.Forms.Label();
             this.RollPaperWidthLabel = new System.Windows.Forms.Label();
             this.PrinterLabel = new System.Windows.Forms.Label();
             this.PrintQualityChangeComboBox = new System.Windows.Forms.ComboBox();
@@ -2183,14 +2182,14 @@ namespace SolneTro
             this.InkTypeLabel.TabIndex = 6;
             this.InkTypeLabel.Text = "InkType";
             // 
-            // MadiaTypeLabel
+            // MediaTypeLabel
             // 
-            this.MadiaTypeLabel.AutoSize = true;
-            this.MadiaTypeLabel.Location = new System.Drawing.Point(350, 87);
-            this.MadiaTypeLabel.Name = "MadiaTypeLabel";
-            this.MadiaTypeLabel.Size = new System.Drawing.Size(60, 12);
-            this.MadiaTypeLabel.TabIndex = 4;
-            this.MadiaTypeLabel.Text = "MediaType";
+            this.MediaTypeLabel.AutoSize = true;
+            this.MediaTypeLabel.Location = new System.Drawing.Point(350, 87);
+            this.MediaTypeLabel.Name = "MediaTypeLabel";
+            this.MediaTypeLabel.Size = new System.Drawing.Size(60, 12);
+            this.MediaTypeLabel.TabIndex = 4;
+            this.MediaTypeLabel.Text = "MediaType";
             // 
             // RollPaperWidthLabel
             // 
@@ -2531,7 +2530,7 @@ namespace SolneTro
             this.Controls.Add(this.SelectedRollWidthLabel);
             this.Controls.Add(this.SelectedTotalPageLabel);
             this.Controls.Add(this.InkTypeLabel);
-            this.Controls.Add(this.MadiaTypeLabel);
+            this.Controls.Add(this.MediaTypeLabel);
             this.Controls.Add(this.SelectedPrintRangeLabel);
             this.Controls.Add(this.RollPaperWidthLabel);
             this.Controls.Add(this.PrinterLabel);
@@ -2568,7 +2567,7 @@ namespace SolneTro
         private System.Windows.Forms.Label SelectedMediaTypeLabel;
         private System.Windows.Forms.Label SelectedRollWidthLabel;
         private System.Windows.Forms.Label InkTypeLabel;
-        private System.Windows.Forms.Label MadiaTypeLabel;
+        private System.Windows.Forms.Label MediaTypeLabel;
         private System.Windows.Forms.Label RollPaperWidthLabel;
         private System.Windows.Forms.Label PrinterLabel;
         private System.Windows.Forms.ComboBox PrintQualityChangeComboBox;
@@ -2608,7 +2607,7 @@ namespace SolneTro
         private OfficeApp m_OfficeApp;
 
         /// <summary>
-        /// 印刷時の設定
+        /// プレビュー
         /// </summary>
         private Preview m_Pv;
 

@@ -28,7 +28,7 @@ namespace SolneTro
         /// from the printer while the printer forces it.
         /// </summary>
         private bool m_bUserSettingFlag;
-        private int m_nUserPaperWidthId;
+        private int m_nUserRollWidthId;
         private int m_nUserMediaTypeId;
         private int m_nUserInkTypeId;
         /// <summary>
@@ -39,7 +39,7 @@ namespace SolneTro
         private int m_nInkCartridgeCount;
         private bool m_bInksetAutoSelect;
 
-        // DisposeDlgのオーバーライド
+        // Disposeのオーバーライド
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -242,10 +242,10 @@ namespace SolneTro
 
         }
 
-        public PrinterSettingDlg(bool userSettingFlag, int userPaperWidthId, int userMediaTypeId, int userInkTypeId)
+        public PrinterSettingDlg(bool userSettingFlag, int userRollWidthId, int userMediaTypeId, int userInkTypeId)
         {
             m_bUserSettingFlag = userSettingFlag;
-            m_nUserPaperWidthId = userPaperWidthId;
+            m_nUserRollWidthId = userRollWidthId;
             m_nUserMediaTypeId  = userMediaTypeId;
             m_nUserInkTypeId    = userInkTypeId;
 
@@ -391,7 +391,7 @@ namespace SolneTro
             else if (m_bUserSettingFlag)
             {
                 // 初回はPlugin.xmlから読み込んだ値を表示します。
-                PaperWidthSelectComboBox.Text = m_DrvSpec.ToRollSizeName(m_nUserPaperWidthId);
+                PaperWidthSelectComboBox.Text = m_DrvSpec.ToRollSizeName(m_nUserRollWidthId);
             }
             else
             {
@@ -677,7 +677,7 @@ namespace SolneTro
 
         private static void SetWarningIcon(PictureBox pictureBox)
         {
-            // エラーアイコンをセットする
+            // 警告アイコンをセットする
             try
             {
                 // Only the first warning for a row sets its icon; ListViewDraw clears the images
