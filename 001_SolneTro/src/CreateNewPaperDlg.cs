@@ -297,7 +297,7 @@ namespace SolneTro
 		private void PaperLengthUpDown_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			//BackSpaceが押されたときには、以下の処理を無効としエラーにならないようにする 
-			if	(e.KeyChar == 8) { return; }
+			if	(e.KeyChar == (char)Keys.Back) { return; }
 			// Handled = true drops the key. Only digits and the culture's decimal separator get
 			// past the checks below.
 			string strDec = null;
@@ -388,8 +388,8 @@ namespace SolneTro
 
 			//整数部の桁数の判定、桁数オーバーの場合は受付けない
 			if (nSepIdx > 5) { e.Handled = true; return; }
-			// The integer part is limited to five digits. A sixth is taken only when the text is
-			// exactly six characters and the caret is at its end.
+			// The integer part is limited to five digits. With five, a digit is taken only right after
+			// a trailing separator ("12345." + digit), and a separator only at the end or one before it.
 			if (nSepIdx == 5)
 			{
 				bool isAccept = false;
@@ -471,7 +471,7 @@ namespace SolneTro
 
 			int nCurrRollWidth = 0;
 			m_DrvSpec.ToRollSizeName(PlugInDataManager.DefaultRollPaperWidthId, out nCurrRollWidth);
-			string sRollWidth = "";
+			string sDefaultRollName = "";
 			//サポートドライバの数回す
 			foreach (string psDriver in m_DataManager.PlugInSupportPrinters)
 			{
@@ -481,15 +481,15 @@ namespace SolneTro
 				// printer that reports a length, later printers do not change it.
 				GetPrinterMaxLength();
 				//現在アクティブなプリンタのロールを登録
-				foreach (string rollSizeId in m_DrvSpec.RollSizeList)
+				foreach (string rollSizeName in m_DrvSpec.RollSizeList)
 				{
 					int nRollWidth = 0;
-					m_DrvSpec.ToRollSizeName(m_DrvSpec.ToRollSizeID(rollSizeId), out nRollWidth);
+					m_DrvSpec.ToRollSizeName(m_DrvSpec.ToRollSizeID(rollSizeName), out nRollWidth);
 					if (nRollWidth != 0)
 					{	//ドライバから来る値に余白分を加算する
 						// A fixed 60 is added to every width the driver reports, so all later
 						// comparisons, the preview and the created page use the padded width.
-						nRollWidth += 60;
+						nRollWidth += PlugInDataManager.ROLL_EDGE;
 						//登録済みデータに誤差±15以内のものがあれば同一とみなし、
 						//より小さい値で登録し直す。
 						bool isSame = false;
@@ -515,22 +515,22 @@ namespace SolneTro
 						//登録
 						if (!isSame)
 						{
-							m_RollSizeHash.Add(nRollWidth, rollSizeId);
+							m_RollSizeHash.Add(nRollWidth, rollSizeName);
 							// The default roll is matched only when a new entry is added. A width
 							// merged into an existing one never becomes the preselected text.
-							if (Math.Abs(nCurrRollWidth + 60 - nRollWidth) < 15) { sRollWidth = rollSizeId; }
+							if (Math.Abs(nCurrRollWidth + PlugInDataManager.ROLL_EDGE - nRollWidth) < 15) { sDefaultRollName = rollSizeName; }
 						}
 
 					}
 				}
 			}
-			foreach (string rollSizeId in m_RollSizeHash.Values)
+			foreach (string rollSizeName in m_RollSizeHash.Values)
 			{
-				PaperWidthSelectComboBox.Items.Add(rollSizeId);
+				PaperWidthSelectComboBox.Items.Add(rollSizeName);
 			}
 			// This stays empty when no roll matched the default width. The check below then falls
 			// back to the first, widest entry.
-			PaperWidthSelectComboBox.Text = sRollWidth;
+			PaperWidthSelectComboBox.Text = sDefaultRollName;
 
 			//選択しているロールが見つからなかったらコンボの先頭を選択
 			if (PaperWidthSelectComboBox.Items.Count > 0 && PaperWidthSelectComboBox.Text.Length == 0)
@@ -554,55 +554,55 @@ namespace SolneTro
 			}
 
 			//文書の用紙最大長さ/最小幅から文書での倍率を決める。
-			double SaisyoRatio = m_OfficeApp.MaxLength / (double)m_OfficeApp.MinWidth;
+			double dMaxLengthPerMinWidth = m_OfficeApp.MaxLength / (double)m_OfficeApp.MinWidth;
 			//文書の用紙最大長さ/最小長から文書での倍率を決める。
-			double SaidaiRatio = m_OfficeApp.MaxLength / (double)m_OfficeApp.MinLength;
+			double dMaxLengthPerMinLength = m_OfficeApp.MaxLength / (double)m_OfficeApp.MinLength;
 
 			//用紙長さの最小値
-			double nRollLengthMin;
+			double dRollLengthMin;
 			switch (m_OfficeApp.ApplicationType)
 			{
 				case OfficeApp.AppType.Word:
 					// Only Word uses MaxLength / MinLength to shrink the minimum below the roll
 					// width. The other applications start the range at the roll width.
-					nRollLengthMin = EnvironmentManager.UnitChange(m_RollWidth / SaidaiRatio);
+					dRollLengthMin = EnvironmentManager.UnitChange(m_RollWidth / dMaxLengthPerMinLength);
 					break;
 				case OfficeApp.AppType.Excel:
 				case OfficeApp.AppType.PowerPoint:
 				default:
-					nRollLengthMin = EnvironmentManager.UnitChange(m_RollWidth);
+					dRollLengthMin = EnvironmentManager.UnitChange(m_RollWidth);
 					break;
 
 			}
 
 			//用紙長さの最大値は選択した幅×倍率
-			double nRollLengthMax = EnvironmentManager.UnitChange(m_RollWidth * SaisyoRatio);
+			double dRollLengthMax = EnvironmentManager.UnitChange(m_RollWidth * dMaxLengthPerMinWidth);
 
 			//最小値が文書の最小長さを下回る場合は最小長さにする
-			if (nRollLengthMin < EnvironmentManager.UnitChange(m_OfficeApp.MinLength))
+			if (dRollLengthMin < EnvironmentManager.UnitChange(m_OfficeApp.MinLength))
 			{
-				nRollLengthMin = EnvironmentManager.UnitChange(m_OfficeApp.MinLength);
+				dRollLengthMin = EnvironmentManager.UnitChange(m_OfficeApp.MinLength);
 			}
 
 			//プリンタの最大出力長さから減らす量
-			int nBackUpLength = 50;
+			int nLengthMargin = 50;
 
 			//inch定義では減らす量を変更する
 			if (EnvironmentManager.MmInchUnit == EnvironmentManager.Unit.Inch)
 			{
-				nBackUpLength = 75;
+				nLengthMargin = 75;
 			}
 
 			//	上限値を超えそうな場合は上限値に設定
-			if (nRollLengthMax > EnvironmentManager.UnitChange(m_nPrinterMaxLength - nBackUpLength))
+			if (dRollLengthMax > EnvironmentManager.UnitChange(m_nPrinterMaxLength - nLengthMargin))
 			{
 				// The upper bound stays 50 below the printer maximum, or 75 when the unit is inch.
-				nRollLengthMax = EnvironmentManager.UnitChange(m_nPrinterMaxLength - nBackUpLength);
+				dRollLengthMax = EnvironmentManager.UnitChange(m_nPrinterMaxLength - nLengthMargin);
 			}
 
 			//トラックバー長さの最小値　最大値を設置
-			PaperLengthTarckBar.Minimum = (int)(nRollLengthMin + 0.5);
-			PaperLengthTarckBar.Maximum = (int)(nRollLengthMax + 0.5);
+			PaperLengthTarckBar.Minimum = (int)(dRollLengthMin + 0.5);
+			PaperLengthTarckBar.Maximum = (int)(dRollLengthMax + 0.5);
 
 			//値変更
 			try
@@ -676,7 +676,7 @@ namespace SolneTro
 		private void DrawPreview()
 		{
 			// 縦横状態 、用紙幅、用紙長さ取得
-			bool nVertical = VerticalRadioButton.Checked;
+			bool bVertical = VerticalRadioButton.Checked;
 			// The preview takes the length converted back from the track bar. It ignores any box
 			// text that has not been committed yet.
 			int nPaperLength = (int)( EnvironmentManager.UnitReChange( PaperLengthTarckBar.Value ) + 0.5 );
@@ -686,13 +686,13 @@ namespace SolneTro
 			if (PreviewPictureBox.Image != null) { PreviewPictureBox.Image.Dispose(); }
 
 			// 画像描画
-			PreviewPictureBox.Image = m_Pv.DrawPreviewForCreateNewPaper(nVertical, m_RollWidth, nPaperLength);
+			PreviewPictureBox.Image = m_Pv.DrawPreviewForCreateNewPaper(bVertical, m_RollWidth, nPaperLength);
 		}
 
 		/// <summary>
 		/// 倍率変更
 		/// </summary>
-		private void ScaleChange(  ref int nPaperWidth, ref int nPaperLength, bool nVertical )
+		private void ScaleChange(  ref int nPaperWidth, ref int nPaperLength, bool bVertical )
 		{
 			//用紙幅か用紙長さが０な場合は、そもそもおかしいので処理中止
 			if (nPaperWidth == 0 || nPaperLength == 0)
@@ -705,7 +705,7 @@ namespace SolneTro
 			//縦横から用紙下限を設定
 			int nBorderPaperWidth;
 			int nBorderPaperLength;
-			if (nVertical)
+			if (bVertical)
 			{
 				nBorderPaperWidth = m_OfficeApp.MinWidth;
 				nBorderPaperLength = m_OfficeApp.MinLength;

@@ -15,7 +15,7 @@ namespace SolneTro
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			// 文字数制限
-			if ((this.Text.Length >= 30) && (e.KeyChar != 8))
+			if ((this.Text.Length >= 30) && (e.KeyChar != (char)Keys.Back))
 			{
 				e.Handled = true;
 			}
@@ -47,7 +47,7 @@ namespace SolneTro
 						e.Handled = true;
 					}
 				}
-				else if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != 8))
+				else if ((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != (char)Keys.Back))
 				{
 					e.Handled = true;
 				}

@@ -74,14 +74,7 @@ namespace SolneTro
                 EnvironmentManager.MmInchUnit = EnvironmentManager.Unit.Inch;
             }
 
-            if (this.AutoRotateOnRadioButton.Checked)
-            {
-                EnvironmentManager.AutoRotate = true;
-            }
-            else
-            {
-                EnvironmentManager.AutoRotate = false;
-            }
+            EnvironmentManager.AutoRotate = this.AutoRotateOnRadioButton.Checked;
 
             // Only auto-rotate is pushed to the plug-in data, and it takes effect even if the save
             // below fails.

@@ -16,7 +16,7 @@ namespace SolneTro
 		public ExcelPrintRangeDlg(Object printRangeType)
 		{
 			InitializeComponent();
-			// The argument must box an ExcelPrintRangeType; any other type throws
+			// The argument must box an ExcelPrintRangeType or an int; any other type throws
 			// InvalidCastException here.
 			m_PrintRangeType = (ExcelPrintRangeType)printRangeType;
 		}
@@ -132,9 +132,8 @@ namespace SolneTro
 		{
 			get 
 			{
-				// Before Load neither button is checked, so this returns AllBook, not the default
-				// assigned here.
-				ExcelPrintRangeType current = ExcelPrintRangeType.SelectedSeet;
+				// Before Load neither button is checked, so this returns AllBook.
+				ExcelPrintRangeType current;
 
 				if(SelectSheetRadioButton.Checked)
 				{

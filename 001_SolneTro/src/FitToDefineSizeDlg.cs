@@ -86,10 +86,9 @@ namespace SolneTro
 
         private void DefineSizeSelectComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            System.String sizeUserSelect = DefineSizeSelectComboBox.Text;
             // The value is stored before the event is raised, so handlers that read
-            // DefineSizeComboStatus see the new size.
-            m_strSelectedSize = sizeUserSelect;
+            // SelectedDefineSize see the new size.
+            m_strSelectedSize = DefineSizeSelectComboBox.Text;
             OnDefineSizeComboChange( e );
         }
 
@@ -104,7 +103,7 @@ namespace SolneTro
             }
         }
 
-        public String DefineSizeComboStatus
+        public String SelectedDefineSize
         {
             get { return (m_strSelectedSize); }
         }

@@ -166,19 +166,19 @@ namespace SolneTro {
             double dCFactor = (m_sOffice.Height < m_sOffice.Width) ? (double)m_sOffice.Height / m_sOffice.Width : (double)m_sOffice.Width / m_sOffice.Height;
             int nShort = (int)(nLong * dCFactor + 0.5);
 
-            bool changedshortside = false;
+            bool changedShortSide = false;
             if (nShort < ShortSideMinLimit) {
-                changedshortside = true;
+                changedShortSide = true;
                 nShort = ShortSideMinLimit;
             } else if (nShort > ShortSideMaxLimit) {
-                changedshortside = true;
+                changedShortSide = true;
                 nShort = ShortSideMaxLimit;
             }
 
             // When the short side had to be clamped, the long side is recomputed from the clamped
             // value. Recursion ends after one round trip: the clamped side sits on a limit, so a
             // second clamp hits the limit test and returns false.
-            if (changedshortside) {
+            if (changedShortSide) {
                 if (nLong <= LongSideMinLimit || nLong >= LongSideMaxLimit) {
                     return false;
                 }

@@ -223,13 +223,13 @@ namespace SolneTro
         private bool CheckPageNumberString(string strPage)
         {
             bool bRet = false;
-            int intPageNuber = 0;
-            if (int.TryParse(strPage, out intPageNuber))
+            int intPageNumber = 0;
+            if (int.TryParse(strPage, out intPageNumber))
             {
                 // Only the upper bound is checked: with m_PageNumber 10, "0" and "10" pass and
                 // "11" fails. Negatives never arrive, because '-' is split off and leading hyphens
                 // are rejected. TryParse allows surrounding spaces, so "1, 3" passes.
-                if (intPageNuber <= m_PageNumber)
+                if (intPageNumber <= m_PageNumber)
                 {
                     bRet = true;
                 }
