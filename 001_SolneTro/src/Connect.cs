@@ -15,7 +15,7 @@ namespace SolneTro
 		//--------------------------------------------------
 		//	メンバ変数
 		//--------------------------------------------------
-		private RenvaVia m_RenvaVia = null;	// コマンドバー
+		private CommandBarManager m_CommandBarManager = null;	// コマンドバー
 
 		//--------------------------------------------------
 		//	コールバック
@@ -38,9 +38,9 @@ namespace SolneTro
 		public void RibbonCallback_OnLoad(Microsoft.Office.Core.IRibbonUI ribbon)
 		{
 			// ユーザーインターフェイスを初期化
-			if (m_RenvaVia is RibbonManager)
+			if (m_CommandBarManager is RibbonManager)
 			{
-				((RibbonManager)m_RenvaVia).SaveRibbonInstance(ribbon);
+				((RibbonManager)m_CommandBarManager).SaveRibbonInstance(ribbon);
 				// Runs only once the ribbon object is saved. RibbonManager.Initialize returns
 				// false while no ribbon is stored, so an earlier InitializeAddin call leaves the
 				// add-in uninitialized and this call retries it.
@@ -59,9 +59,9 @@ namespace SolneTro
 			string Label = "";
 
 			// 表示項目を作成(Формирование отображаемого элемента)
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null && ((RibbonManager)m_RenvaVia).RibbonItems.ContainsKey(control.Id))
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
-				Label = ((RibbonManager)m_RenvaVia).RibbonItems[control.Id].Label;
+				Label = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id].Label;
 			}
 
 			return Label;
@@ -74,9 +74,9 @@ namespace SolneTro
 			string Supertip = "";
 
 			// 表示項目を作成（スーパーヒントを使う設定ではないが、ヒントを表示するのに使用）
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null && ((RibbonManager)m_RenvaVia).RibbonItems.ContainsKey(control.Id))
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
-				Supertip = ((RibbonManager)m_RenvaVia).RibbonItems[control.Id].TooltipText;
+				Supertip = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id].TooltipText;
 			}
 
 			return Supertip;
@@ -90,9 +90,9 @@ namespace SolneTro
 			bool Visible = false;
 
 			// コントロールが存在したら（存在した場合、表示するすることを前提としている）
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null && ((RibbonManager)m_RenvaVia).RibbonItems.ContainsKey(control.Id))
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
-				Visible = ((RibbonManager)m_RenvaVia).RibbonItems[control.Id].Visible;
+				Visible = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id].Visible;
 			}
 
 			return Visible;
@@ -106,9 +106,9 @@ namespace SolneTro
 			bool Enabled = false;
 
 			// コントロールが存在したら（存在した場合、表示するすることを前提としている）
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null && ((RibbonManager)m_RenvaVia).RibbonItems.ContainsKey(control.Id))
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
-				Enabled = ((RibbonManager)m_RenvaVia).RibbonItems[control.Id].Enabled;
+				Enabled = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id].Enabled;
 			}
 
 			return Enabled;
@@ -122,11 +122,11 @@ namespace SolneTro
 		public void RibbonCallback_OnButtonAction(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// δボタン類が選択されたらを実際のボタンを取得
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null && ((RibbonManager)m_RenvaVia).RibbonItems.ContainsKey(control.Id))
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
 				// Only button items carry an action. Tabs, groups and popup menus are in the same
 				// dictionary, and the "as" cast skips them.
-				RibbonButtonItem ButtonItem = ((RibbonManager)m_RenvaVia).RibbonItems[control.Id] as RibbonButtonItem;
+				RibbonButtonItem ButtonItem = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id] as RibbonButtonItem;
 				if (ButtonItem != null)
 					ButtonItem.OnActionButton();
 			}
@@ -139,10 +139,10 @@ namespace SolneTro
 			stdole.IPictureDisp Image = null;
 
 			// δボタン類の画像を作成
-			if (m_RenvaVia is RibbonManager && ((RibbonManager)m_RenvaVia).RibbonItems != null)
+			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null)
 			{
 				System.Collections.Generic.Dictionary<string, RibbonControlBase> dic =
-					((RibbonManager)m_RenvaVia).RibbonItems;
+					((RibbonManager)m_CommandBarManager).RibbonItems;
 				if (dic.ContainsKey(control.Id))
 				{
 					if (dic[control.Id] is RibbonButtonItem)
@@ -174,15 +174,15 @@ namespace SolneTro
 				// Officeアプリケーションオブジェクト作成
 				OfficeApp App = OfficeFactory.CreateOfficeAppObject(application);
 				// A host that is not a supported Office application gets no command bar, and every
-				// later callback finds m_RenvaVia null.
+				// later callback finds m_CommandBarManager null.
 				if (App == null)
 					// Если application не принадлежит Office
 					return;
 
 				// A null result also leaves InitializeAddin as a no-op, because it requires a
 				// command bar.
-				m_RenvaVia = OfficeFactory.CreateCommandBarObject(App);
-				if (m_RenvaVia == null)
+				m_CommandBarManager = OfficeFactory.CreateCommandBarObject(App);
+				if (m_CommandBarManager == null)
 					// Этот aggin-модуль создает объект, который обрабатывает меню и панель инструментов
 					return;
 				
@@ -204,10 +204,10 @@ namespace SolneTro
 		{
 			// Uninitialize the controls before dropping the reference. The field is cleared so
 			// that no ribbon callback reaches a torn-down manager after unload.
-			if (m_RenvaVia != null)
+			if (m_CommandBarManager != null)
 			{
-				m_RenvaVia.UnInitialize();
-				m_RenvaVia = null;
+				m_CommandBarManager.UnInitialize();
+				m_CommandBarManager = null;
 			}
 			
 			// The shared data manager is disposed last, after the controls that use it are gone.
@@ -258,7 +258,7 @@ namespace SolneTro
 				return;
 
 			// Выполняется, когда средство управления строкой меню и панель инструментов уже получены.
-			if (m_bInitializeAddin == false && m_RenvaVia != null)
+			if (m_bInitializeAddin == false && m_CommandBarManager != null)
 			{
 				// Создание меню и панели инструментов для пакета обработки
 				System.Windows.Forms.Cursor OldCursor =
@@ -302,7 +302,7 @@ namespace SolneTro
 				}
 
 				// メニュー／ツールバーを作成
-				if (m_RenvaVia.Initialize())
+				if (m_CommandBarManager.Initialize())
 				{
 					// Set only on success. If the ribbon was not loaded yet, Initialize returns
 					// false and a later OnLoad or OnStartupComplete call tries again.

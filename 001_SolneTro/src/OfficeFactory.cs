@@ -40,16 +40,16 @@ namespace SolneTro
 		}
 		#endregion
 
-		#region CreateCommandBarObject(オフィスアプリケーションを指定してRenvaViaを取得する)
+		#region CreateCommandBarObject(オフィスアプリケーションを指定してCommandBarManagerを取得する)
 		/// <summary>
-		/// オフィスアプリケーションを指定してRenvaViaを取得する。
+		/// オフィスアプリケーションを指定してCommandBarManagerを取得する。
 		/// </summary>
 		/// <param name="app">オフィスアプリケーション。</param>
-		/// <returns>指定したオフィスアプリケーションのRenvaVia。</returns>
-		public static RenvaVia CreateCommandBarObject(OfficeApp app)
+		/// <returns>指定したオフィスアプリケーションのCommandBarManager。</returns>
+		public static CommandBarManager CreateCommandBarObject(OfficeApp app)
 		{
 			//メニューコントロールの生成
-            RenvaVia bar = null;
+            CommandBarManager bar = null;
 
 			//Officeバージョンごとに、生成するCommandBarManagerを変更
 			if ((int)app.Version >= 2007)

@@ -6,7 +6,7 @@ namespace SolneTro
     /// <summary>
     /// Ribbonボタンコントロール
     /// </summary>
-    class RibbonButtonItem : RibbonControlBase,IGarraRiaButton
+    class RibbonButtonItem : RibbonControlBase,IAddInButton
     {
         /// <summary>
         /// コールバック要求されるメソッド

@@ -8,7 +8,7 @@ namespace SolneTro
     /// <summary>
     /// Ribbonコントロール用の基底クラス
     /// </summary>
-    abstract class RibbonControlBase : IGarraRiaControlBase
+    abstract class RibbonControlBase : IAddInControlBase
     {
         /// <summary>
         /// リボン

@@ -4,7 +4,7 @@ using SolneTro.Properties;
 
 namespace SolneTro
 {
-	internal class RibbonManager : RenvaVia
+	internal class RibbonManager : CommandBarManager
 	{
 		//--------------------------------------------------
 		//	変数
@@ -108,7 +108,7 @@ namespace SolneTro
 		}
 
 		/// <summary>Логика CreateButtonControl.</summary>
-		protected override IGarraRiaButton CreateButtonControl(string ControlID)
+		protected override IAddInButton CreateButtonControl(string ControlID)
 		{
 			// Registration happens at creation, so the ribbon callbacks can resolve the control as
 			// soon as it exists.
@@ -117,14 +117,14 @@ namespace SolneTro
 			return buttonItem;
 		}
 		/// <summary>Логика CreatePopupMenuControl.</summary>
-		protected override IGarraRiaPopupMenu CreatePopupMenuControl(string ControlID)
+		protected override IAddInPopupMenu CreatePopupMenuControl(string ControlID)
 		{
 			RibbonPopupMenu popupControl = new RibbonPopupMenu(ControlID, m_MyRibbon);
 			AddRibbonItem(popupControl);
 			return popupControl;
 		}
 		/// <summary>Логика CreatePopupMenuItemControl.</summary>
-		protected override IGarraRiaPopupMenuItem CreatePopupMenuItemControl(string ControlID, IGarraRiaPopupMenu parent)
+		protected override IAddInPopupMenuItem CreatePopupMenuItemControl(string ControlID, IAddInPopupMenu parent)
 		{
 			RibbonPopupMenuItem popupControl = new RibbonPopupMenuItem(ControlID, m_MyRibbon);
 			AddRibbonItem(popupControl);
@@ -132,7 +132,7 @@ namespace SolneTro
 		}
 
 		/// <summary>Logika OnRegisterPrintClick.</summary>
-		protected override void OnRegisterPrintClick(IGarraRiaControlBase item)
+		protected override void OnRegisterPrintClick(IAddInControlBase item)
 		{
 			RibbonButtonItem PrintingButton = item as RibbonButtonItem;
 			if (PrintingButton != null)
@@ -140,7 +140,7 @@ namespace SolneTro
 					new OnClickButton(OnClick_PrintButton));
 		}
 		/// <summary>Логика OnRegisterNewPaperClick.</summary>
-		protected override void OnRegisterNewPaperClick(IGarraRiaControlBase item)
+		protected override void OnRegisterNewPaperClick(IAddInControlBase item)
 		{
 			RibbonButtonItem NewPaperButton = item as RibbonButtonItem;
 			if (NewPaperButton != null)
@@ -148,7 +148,7 @@ namespace SolneTro
 					new OnClickButton(OnClick_NewPaperButton));
 		}
 		/// <summary>Logika OnRegisterEnvironmentSettingClick.</summary>
-		protected override void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item)
+		protected override void OnRegisterEnvironmentSettingClick(IAddInControlBase item)
 		{
 			// The handler is attached only when the item is a RibbonButtonItem. Any other item
 			// type receives no click event.
@@ -158,7 +158,7 @@ namespace SolneTro
 					new OnClickButton(OnClick_EnvironmentSettingButton));
 		}
 		/// <summary>Логика OnRegisterHelpClick.</summary>
-		protected override void OnRegisterHelpClick(IGarraRiaControlBase item)
+		protected override void OnRegisterHelpClick(IAddInControlBase item)
 		{
 			RibbonButtonItem HelpButton = item as RibbonButtonItem;
 			if (HelpButton != null)
@@ -166,7 +166,7 @@ namespace SolneTro
 					new OnClickButton(OnClick_HelpButton));
 		}
 		/// <summary>Logika OnRegisterVersionClick.</summary>
-		protected override void OnRegisterVersionClick(IGarraRiaControlBase item)
+		protected override void OnRegisterVersionClick(IAddInControlBase item)
 		{
 			RibbonButtonItem VersionButton = item as RibbonButtonItem;
 			if (VersionButton != null)
@@ -179,7 +179,7 @@ namespace SolneTro
 		/// </summary>
 		protected override stdole.IPictureDisp GetPrintingButtonImage()
 		{
-			return RenvaVia.GetPrintingImageLarge();
+			return CommandBarManager.GetPrintingImageLarge();
 		}
 		// ---------------------[印刷ボタン]クリックイベント（デザイン差異なし）---------------------
 		private void	OnClick_PrintButton(RibbonButtonItem item)
@@ -189,7 +189,7 @@ namespace SolneTro
 		
 		protected override stdole.IPictureDisp GetNewPaperButtonImage()
 		{
-			return RenvaVia.GetNewPaperImageLarge();
+			return CommandBarManager.GetNewPaperImageLarge();
 		}
 		// ---------------------[新規用紙作成ボタン]クリックイベント---------------------
 		private void	OnClick_NewPaperButton(RibbonButtonItem item)

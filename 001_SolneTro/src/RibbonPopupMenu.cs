@@ -6,7 +6,7 @@ namespace SolneTro
     /// <summary>
     /// A ribbon popup menu; its image setter triggers a redraw like the other properties do.
     /// </summary>
-    class RibbonPopupMenu : RibbonControlBase, IGarraRiaPopupMenu
+    class RibbonPopupMenu : RibbonControlBase, IAddInPopupMenu
     {
         /// <summary>
         /// イメージ

@@ -5,7 +5,7 @@ namespace SolneTro
     /// <summary>
     /// A checkable ribbon menu item; changing Checked asks the ribbon to redraw it.
     /// </summary>
-    class RibbonPopupMenuItem : RibbonButtonItem, IGarraRiaPopupMenuItem
+    class RibbonPopupMenuItem : RibbonButtonItem, IAddInPopupMenuItem
     {
         /// <summary>
         /// チェック

@@ -6,7 +6,7 @@ namespace SolneTro
     /// <summary>
     /// 拡張ツールバーEAD用、ツールバーボタンの実装クラス
     /// </summary>
-    class ToolbarButtonItem : ToolbarItemBase, IGarraRiaButton
+    class ToolbarButtonItem : ToolbarItemBase, IAddInButton
     {
         /// <summary>
         /// OnClickButton runs this only when both it and m_CommandBar are set; otherwise a click

@@ -5,7 +5,7 @@ namespace SolneTro
     /// <summary>
     /// 拡張ツールバーEAD用、ツールアイテムのインターフェーィスの骨格
     /// </summary>
-    abstract class ToolbarItemBase :IGarraRiaControlBase
+    abstract class ToolbarItemBase :IAddInControlBase
     {
         /// <summary>
         /// Null until a subclass creates the control or UpdateObject supplies one. Every accessor

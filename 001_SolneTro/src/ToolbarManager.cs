@@ -17,7 +17,7 @@ namespace SolneTro
     /// Legacy CommandBar toolbar whose visibility and position are saved per application type in
     /// the registry.
     /// </summary>
-    class ToolbarManager : RenvaVia
+    class ToolbarManager : CommandBarManager
     {
         private CommandBar m_CommandBar;
 
@@ -349,17 +349,17 @@ namespace SolneTro
             return retBar;
         }
 
-        protected override IGarraRiaButton CreateButtonControl(string ControlID)
+        protected override IAddInButton CreateButtonControl(string ControlID)
         {
             ToolbarButtonItem newButton = new ToolbarButtonItem(ControlID, m_CommandBar, m_CommandBar.Controls);
             return newButton;
         }
-        protected override IGarraRiaPopupMenu CreatePopupMenuControl(string ControlID)
+        protected override IAddInPopupMenu CreatePopupMenuControl(string ControlID)
         {
             ToolbarPopupMenu newPopupMenu = new ToolbarPopupMenu(ControlID, m_CommandBar, m_CommandBar.Controls);
             return newPopupMenu;
         }
-        protected override IGarraRiaPopupMenuItem CreatePopupMenuItemControl(string ControlID, IGarraRiaPopupMenu parent)
+        protected override IAddInPopupMenuItem CreatePopupMenuItemControl(string ControlID, IAddInPopupMenu parent)
         {
             ToolbarPopupMenuItem newPopupItem = null;
             // A parent that is not a ToolbarPopupMenu gives null.
@@ -370,35 +370,35 @@ namespace SolneTro
             return newPopupItem;
         }
 
-        protected override void OnRegisterPrintClick(IGarraRiaControlBase item)
+        protected override void OnRegisterPrintClick(IAddInControlBase item)
         {
             ToolbarButtonItem PrintingButton = item as ToolbarButtonItem;
             if (PrintingButton != null)
                 PrintingButton.RegisterClickEvent(
                     new _CommandBarButtonEvents_ClickEventHandler(OnClick_PrintButton));
         }
-        protected override void OnRegisterNewPaperClick(IGarraRiaControlBase item)
+        protected override void OnRegisterNewPaperClick(IAddInControlBase item)
         {
             ToolbarButtonItem NewPaperButton = item as ToolbarButtonItem;
             if (NewPaperButton != null)
                 NewPaperButton.RegisterClickEvent(
                     new _CommandBarButtonEvents_ClickEventHandler(OnClick_NewPaperButton));
         }
-        protected override void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item)
+        protected override void OnRegisterEnvironmentSettingClick(IAddInControlBase item)
         {
             ToolbarButtonItem EnvironmentSettingButton = item as ToolbarButtonItem;
             if (EnvironmentSettingButton != null)
                 EnvironmentSettingButton.RegisterClickEvent(
                     new _CommandBarButtonEvents_ClickEventHandler(OnClick_EnvironmentSettingButton));
         }
-        protected override void OnRegisterHelpClick(IGarraRiaControlBase item)
+        protected override void OnRegisterHelpClick(IAddInControlBase item)
         {
             ToolbarButtonItem HelpButton = item as ToolbarButtonItem;
             if (HelpButton != null)
                 HelpButton.RegisterClickEvent(
                     new _CommandBarButtonEvents_ClickEventHandler(OnClick_HelpButton));
         }
-        protected override void OnRegisterVersionClick(IGarraRiaControlBase item)
+        protected override void OnRegisterVersionClick(IAddInControlBase item)
         {
             ToolbarButtonItem VersionButton = item as ToolbarButtonItem;
             if (VersionButton != null)
@@ -408,11 +408,11 @@ namespace SolneTro
 
         protected override IPictureDisp GetPrintingButtonImage()
         {
-            return RenvaVia.GetPrintingImage();
+            return CommandBarManager.GetPrintingImage();
         }
         protected override IPictureDisp GetNewPaperButtonImage()
         {
-            return RenvaVia.GetNewPaperImage();
+            return CommandBarManager.GetNewPaperImage();
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace SolneTro
         /// <param name="CancelDefault"></param>
         private void OnClick_EnvironmentSettingButton(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            RenvaVia.OnClickEnvironmentSettingButtonCommon(Ctrl.Tag);
+            CommandBarManager.OnClickEnvironmentSettingButtonCommon(Ctrl.Tag);
             UpdateControls();
         }
 
@@ -455,7 +455,7 @@ namespace SolneTro
         /// <param name="CancelDefault"></param>
         private void OnClick_HelpButton(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            RenvaVia.OnClickHelpButtonCommon(Ctrl.Tag);
+            CommandBarManager.OnClickHelpButtonCommon(Ctrl.Tag);
             UpdateControls();
         }
 
@@ -466,7 +466,7 @@ namespace SolneTro
         /// <param name="CancelDefault"></param>
         private void OnClick_VersionButton(CommandBarButton Ctrl, ref bool CancelDefault)
         {
-            RenvaVia.OnClickVersionButtonCommon(Ctrl.Tag);
+            CommandBarManager.OnClickVersionButtonCommon(Ctrl.Tag);
             UpdateControls();
         }
 

@@ -3,7 +3,7 @@ namespace SolneTro
     /// <summary>
     /// 拡張ツールバーEAD用、ポップアップメニューのクラス
     /// </summary>
-    class ToolbarPopupMenu : ToolbarItemBase, IGarraRiaPopupMenu
+    class ToolbarPopupMenu : ToolbarItemBase, IAddInPopupMenu
     {
         /// <summary>
         /// ポップアップメニューをツールバー上に表示するコンストラクタ

@@ -3,7 +3,7 @@ namespace SolneTro
     /// <summary>
     /// 拡張ツールバーEAD用、ポップアップメニューアイテムクラス
     /// </summary>
-    class ToolbarPopupMenuItem : ToolbarButtonItem, IGarraRiaPopupMenuItem
+    class ToolbarPopupMenuItem : ToolbarButtonItem, IAddInPopupMenuItem
     {
         /// <summary>
         /// ポップアップメニューのアイテムを作成する

@@ -18,7 +18,7 @@ namespace SolneTro.Tests
 
 		static System.Collections.Generic.List<string> ChooseInchAndNoRotate()
 		{
-			return Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickEnvironmentSettingButtonCommon", "env"), dlg =>
+			return Modal.Run(() => Modal.Call(typeof(CommandBarManager), null, "OnClickEnvironmentSettingButtonCommon", "env"), dlg =>
 			{
 				if (!(dlg is EnvironmentSettingDlg))
 					return false;
@@ -80,14 +80,14 @@ namespace SolneTro.Tests
 				Thread.CurrentThread.CurrentCulture = format;
 				Thread.CurrentThread.CurrentUICulture = ui;
 			}
-			Assert.Empty(Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickHelpButtonCommon", "help")));
+			Assert.Empty(Modal.Run(() => Modal.Call(typeof(CommandBarManager), null, "OnClickHelpButtonCommon", "help")));
 
 			string installed = path.Replace('\\', '/');
 			File.Move(installed, installed + ".away");
 			try
 			{
 				Assert.Equal(new[] { Resources.IDS_ERRMES_UNKNOWN },
-					Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickHelpButtonCommon", "help")));
+					Modal.Run(() => Modal.Call(typeof(CommandBarManager), null, "OnClickHelpButtonCommon", "help")));
 			}
 			finally
 			{
@@ -99,14 +99,14 @@ namespace SolneTro.Tests
 		public void VersionDialogShowsNameVersionAndCopyright()
 		{
 			string text = null;
-			Modal.Run(() => Modal.Call(typeof(RenvaVia), null, "OnClickVersionButtonCommon", "version"), dlg =>
+			Modal.Run(() => Modal.Call(typeof(CommandBarManager), null, "OnClickVersionButtonCommon", "version"), dlg =>
 			{
 				text = Modal.Find<Label>(dlg, "Product_Label").Text + "|" + Modal.Find<Label>(dlg, "Version_Label").Text
 					+ "|" + Modal.Find<Label>(dlg, "Copyright_label").Text;
 				return false;
 			});
 			Assert.Equal(Resources.IDS_PLUGIN_NAME + "|" + Resources.IDS_VERSION + " "
-				+ typeof(RenvaVia).Assembly.GetName().Version + "|Copyright (C) Northwind Devices 2011-2026, All rights reserved.", text);
+				+ typeof(CommandBarManager).Assembly.GetName().Version + "|Copyright (C) Northwind Devices 2011-2026, All rights reserved.", text);
 		}
 	}
 }

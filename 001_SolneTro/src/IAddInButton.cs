@@ -5,7 +5,7 @@ namespace SolneTro
     /// <summary>
     /// Button interface.
     /// </summary>
-    interface IGarraRiaButton : IGarraRiaControlBase
+    interface IAddInButton : IAddInControlBase
     {
         Office.MsoButtonStyle Style { get; set; }
         stdole.IPictureDisp Image { get; set; }

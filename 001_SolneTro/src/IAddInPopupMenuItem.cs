@@ -3,7 +3,7 @@ namespace SolneTro
     /// <summary>
     /// Popup menu item interface: a button (Label, Style, Image) inside a popup menu.
     /// </summary>
-    interface IGarraRiaPopupMenuItem : IGarraRiaButton
+    interface IAddInPopupMenuItem : IAddInButton
     {
     }
 }

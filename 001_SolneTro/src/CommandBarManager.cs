@@ -8,49 +8,49 @@ using Office = Microsoft.Office.Core;
 
 namespace SolneTro
 {
-	#region RenvaVia
+	#region CommandBarManager
 	/// <summary>
 	/// Ept共通のMenu&amp;Toolbar制御クラス
 	/// </summary>
-	internal abstract class RenvaVia
+	internal abstract class CommandBarManager
 	{
 		//--------------------------------------------------
 		//	メンバ変数
 		//--------------------------------------------------
-		protected IGarraRiaButton m_PrintButton;			// [印刷ボタン]对象
-		protected IGarraRiaButton m_NewPaperButton;			// [新規用紙作成ボタン]对象
-		protected IGarraRiaPopupMenu m_SettingPopup;		// [環境設定・ヘルプ]对象
-		protected IGarraRiaPopupMenuItem	m_EnvironmentSettingButton;	// [環境設定ダイアログ]对象
-		protected IGarraRiaPopupMenuItem	m_HelpButton;				// [ヘルプ]对象
-		protected IGarraRiaPopupMenuItem	m_VersionButton;				// [バージョン情報]对象
+		protected IAddInButton m_PrintButton;			// [印刷ボタン]对象
+		protected IAddInButton m_NewPaperButton;			// [新規用紙作成ボタン]对象
+		protected IAddInPopupMenu m_SettingPopup;		// [環境設定・ヘルプ]对象
+		protected IAddInPopupMenuItem	m_EnvironmentSettingButton;	// [環境設定ダイアログ]对象
+		protected IAddInPopupMenuItem	m_HelpButton;				// [ヘルプ]对象
+		protected IAddInPopupMenuItem	m_VersionButton;				// [バージョン情報]对象
 		protected OfficeApp m_OfficeApp;
 
 		//--------------------------------------------------
 		//	Реализация абстрактных методов
 		//--------------------------------------------------
 		// アップキャスト用
-		protected abstract IGarraRiaButton CreateButtonControl(string ControlID);
+		protected abstract IAddInButton CreateButtonControl(string ControlID);
 		// アップキャスト用
-		protected abstract IGarraRiaPopupMenu CreatePopupMenuControl(string ControlID);
+		protected abstract IAddInPopupMenu CreatePopupMenuControl(string ControlID);
 		// アップキャスト用
-		protected abstract IGarraRiaPopupMenuItem CreatePopupMenuItemControl(string ControlID, IGarraRiaPopupMenu parent);
+		protected abstract IAddInPopupMenuItem CreatePopupMenuItemControl(string ControlID, IAddInPopupMenu parent);
 
 		// [印刷ボタン]を作成（部分はデザインに関わるところだけ）
 		protected abstract stdole.IPictureDisp GetPrintingButtonImage();
 		// [印刷ボタン]ボタンクリック時のイベント登録
-		protected abstract void OnRegisterPrintClick(IGarraRiaControlBase item);
+		protected abstract void OnRegisterPrintClick(IAddInControlBase item);
 
 		// [新規用紙作成ボタン]を作成（部分はデザインに関わるところだけ）
 		protected abstract stdole.IPictureDisp GetNewPaperButtonImage();
 		// [新規用紙作成ボタン]ボタンクリック時のイベント登録
-		protected abstract void OnRegisterNewPaperClick(IGarraRiaControlBase item);
+		protected abstract void OnRegisterNewPaperClick(IAddInControlBase item);
 
 		// [環境設定・ヘルプ]の[環境設定ダイアログ]ボタンクリック時のイベント登録
-		protected abstract void OnRegisterEnvironmentSettingClick(IGarraRiaControlBase item);
+		protected abstract void OnRegisterEnvironmentSettingClick(IAddInControlBase item);
 		// [環境設定・ヘルプ]の[ヘルプ]ボタンクリック時のイベント登録
-		protected abstract void OnRegisterHelpClick(IGarraRiaControlBase item);
+		protected abstract void OnRegisterHelpClick(IAddInControlBase item);
 		// [環境設定・ヘルプ]の[バージョン情報]ボタンクリック時のイベント登録
-		protected abstract void OnRegisterVersionClick(IGarraRiaControlBase item);
+		protected abstract void OnRegisterVersionClick(IAddInControlBase item);
 
 		// [環境設定・ヘルプ]メニュー（情報メニュー）ポップアップ表示時に行う（表示/非表示やテキスト変更） 
 		protected abstract void UpdateAllControls();
@@ -58,7 +58,7 @@ namespace SolneTro
 		//--------------------------------------------------
 		//	初期化処理
 		//--------------------------------------------------
-		public RenvaVia(OfficeApp app)
+		public CommandBarManager(OfficeApp app)
 		{
 			m_OfficeApp = app;
 		}

@@ -4,7 +4,7 @@ namespace SolneTro
     /// <summary>
     /// AddIn内で定義しているプロパティ等の定義
     /// </summary>
-    interface IGarraRiaControlBase
+    interface IAddInControlBase
     {
         /// <summary>
         /// The control ID has only a getter, so it is fixed for the life of the control.

@@ -3,7 +3,7 @@ namespace SolneTro
     /// <summary>
     /// Popup menu interface.
     /// </summary>
-    interface IGarraRiaPopupMenu : IGarraRiaControlBase
+    interface IAddInPopupMenu : IAddInControlBase
     {
     }
 }
