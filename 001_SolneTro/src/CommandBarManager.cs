@@ -17,16 +17,16 @@ namespace SolneTro
 		//--------------------------------------------------
 		//	メンバ変数
 		//--------------------------------------------------
-		protected IAddInButton m_PrintButton;			// [印刷ボタン]对象
-		protected IAddInButton m_NewPaperButton;			// [新規用紙作成ボタン]对象
-		protected IAddInPopupMenu m_SettingPopup;		// [環境設定・ヘルプ]对象
-		protected IAddInPopupMenuItem	m_EnvironmentSettingButton;	// [環境設定ダイアログ]对象
-		protected IAddInPopupMenuItem	m_HelpButton;				// [ヘルプ]对象
-		protected IAddInPopupMenuItem	m_VersionButton;				// [バージョン情報]对象
+		protected IAddInButton m_PrintButton;			// [印刷ボタン]オブジェクト
+		protected IAddInButton m_NewPaperButton;			// [新規用紙作成ボタン]オブジェクト
+		protected IAddInPopupMenu m_SettingPopup;		// [環境設定・ヘルプ]オブジェクト
+		protected IAddInPopupMenuItem	m_EnvironmentSettingButton;	// [環境設定ダイアログ]オブジェクト
+		protected IAddInPopupMenuItem	m_HelpButton;				// [ヘルプ]オブジェクト
+		protected IAddInPopupMenuItem	m_VersionButton;				// [バージョン情報]オブジェクト
 		protected OfficeApp m_OfficeApp;
 
 		//--------------------------------------------------
-		//	Реализация абстрактных методов
+		//	抽象メソッド
 		//--------------------------------------------------
 		// アップキャスト用
 		protected abstract IAddInButton CreateButtonControl(string ControlID);
@@ -192,7 +192,7 @@ namespace SolneTro
 			}
 			else
 			{
-				// Если сообщение ещё не отображено, показать Msgbox.
+				// エラー表示がまだなら、メッセージボックスを表示
 				if (!bErrMesDisplayed)
 					MessageBox.Show(
 						Resources.IDS_ERRMES_PAGE_RANGE,
@@ -260,8 +260,7 @@ namespace SolneTro
 			}
 			catch
 			{
-				// Выдает сообщение об ошибке (т.к. невозможно продолжить,
-				// то надстройка заканчивается)。
+				// エラー文を表示（継続できないので、アドインを終了）
 				PlugInCommon.DispUnknownError(4);
 			}
 		}
@@ -278,8 +277,7 @@ namespace SolneTro
 			}
 			catch
 			{
-				// Выдает сообщение об ошибке (т.к. невозможно продолжить,　
-				// то надстройка заканчивается)
+				// エラー文を表示（継続できないので、アドインを終了）
 				PlugInCommon.DispUnknownError(5);
 			}
 		}
@@ -287,7 +285,7 @@ namespace SolneTro
 		protected static void OnClickHelpButtonCommon(string ControlID)
 		{
 			bool bHelpFileExists = true;
-			// Если файл справки присутствует, отображается справка.
+			// ヘルプファイルがあればヘルプを表示
 			try
 			{
 				// A missing file and any exception, such as an invalid path, both end in the same
@@ -299,17 +297,16 @@ namespace SolneTro
 					Help.ShowHelp(null, PlugInCommon.GetHelpFilePath());
 				}
 			}
-			// При ошибке выводится сообщение об ошибке.
+			// 例外時はヘルプファイルなしとして扱う
 			catch
 			{
 				bHelpFileExists = false;
 			}
 
-			// Выдает сообщение об ошибке, т.к. файл справки не найден
+			// ヘルプファイルが見つからないのでエラー文を表示
 			if (!bHelpFileExists)
 			{
-				// Выдает сообщение об ошибке (т.к. невозможно продолжить,　
-				// то надстройка заканчивается)
+				// エラー文を表示（継続できないので、アドインを終了）
 				PlugInCommon.DispUnknownError(6);
 			}
 		}
@@ -326,8 +323,7 @@ namespace SolneTro
 			}
 			catch
 			{
-				// Выдает сообщение об ошибке (т.к. невозможно продолжить,　
-				// то надстройка заканчивается)
+				// エラー文を表示（継続できないので、アドインを終了）
 				PlugInCommon.DispUnknownError(7);
 			}
 		}

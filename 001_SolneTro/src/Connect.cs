@@ -5,7 +5,7 @@ using SolneTro.Properties;
 
 namespace SolneTro
 {
-	/// <summary>Основной класс надстройки для Office 2007 (PIA).</summary>
+	/// <summary>アドインのメインクラス（Office 2003 のツールバーと 2007 以降のリボン）。</summary>
 	[GuidAttribute("18E1A4C8-C686-4239-ADEF-8710EF35001D"),
 	ProgId("SolneTro.Connect")]
 	public class Connect:
@@ -25,16 +25,16 @@ namespace SolneTro
 
 		#region リボン作成
 
-		/// <summary>Логика callback-функции для загрузки пользовательского интерфейса.
-		/// ※それぞれのメソッドの引数はicustomUI.xmlへ登録した内容と、リボンインタフェースがコールバック関数へ返す値によって決まる。
+		/// <summary>リボンのコールバック：customUI の XML を返す。
+		/// ※それぞれのメソッドの引数はRibbon.xmlへ登録した内容と、リボンインタフェースがコールバック関数へ返す値によって決まる。
 		/// ※ 詳しくは、Officeドキュメントの「RibbonCallOut.html」参照。</summary>
 		public string GetCustomUI(string RibbonID) 
 		{
-			// メモ：icustomUI.xmlの<customUI>タグのなかにonLoad="RibbonCallback_OnLoad"と書いている。
+			// メモ：Ribbon.xmlの<customUI>タグのなかにonLoad="RibbonCallback_OnLoad"と書いている。
 			return Resources.Ribbon;
 		}
 		
-		/// <summary>Логика callback-функции для получения объекта ribbon.</summary>
+		/// <summary>リボンのコールバック：リボンオブジェクトを保存し、アドインを初期化する。</summary>
 		public void RibbonCallback_OnLoad(Microsoft.Office.Core.IRibbonUI ribbon)
 		{
 			// ユーザーインターフェイスを初期化
@@ -51,14 +51,14 @@ namespace SolneTro
 
 		#region カスタムコントロールグループ
 		
-		/// <summary>Логика callback-функции для получения названия элемента управления.</summary>
+		/// <summary>リボンのコールバック：コントロールのラベルを返す。</summary>
 		public string RibbonCallback_GetLabel(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// Stays empty when the item is not registered. Office can ask for labels before
 			// Initialize has built RibbonItems, and a missing key must not throw.
 			string Label = "";
 
-			// 表示項目を作成(Формирование отображаемого элемента)
+			// 表示項目を作成
 			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
 				Label = ((RibbonManager)m_CommandBarManager).RibbonItems[control.Id].Label;
@@ -67,7 +67,7 @@ namespace SolneTro
 			return Label;
 		}
 
-		/// <summary>Логика callback-функции для получения описания элемента управления.</summary>
+		/// <summary>リボンのコールバック：コントロールのツールチップを返す。</summary>
 		public string RibbonCallback_GetSupertip(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// Stays empty when the item is not registered, matching the label callback.
@@ -82,7 +82,7 @@ namespace SolneTro
 			return Supertip;
 		}
 
-		/// <summary>Логика callback-функции для получения видимости элемента управления.</summary>
+		/// <summary>リボンのコールバック：コントロールを表示するかを返す。</summary>
 		public bool RibbonCallback_GetVisible(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// Controls stay hidden until Initialize has registered them. An item left out, such as
@@ -98,7 +98,7 @@ namespace SolneTro
 			return Visible;
 		}
 
-		/// <summary>Логика callback-функции для получения доступности элемента управления.</summary>
+		/// <summary>リボンのコールバック：コントロールが有効かを返す。</summary>
 		public bool RibbonCallback_GetEnabled(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// Disabled by default for the same reason as visibility: unregistered ids must get a
@@ -118,10 +118,10 @@ namespace SolneTro
 
 		#region カスタムコントロール上ボタン
 		
-		/// <summary>Логика callback-функции для действия кнопки.</summary>
+		/// <summary>リボンのコールバック：クリックされたボタンの処理を実行する。</summary>
 		public void RibbonCallback_OnButtonAction(Microsoft.Office.Core.IRibbonControl control)
 		{
-			// δボタン類が選択されたらを実際のボタンを取得
+			// ボタン類が選択されたら実際のボタンを取得
 			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null && ((RibbonManager)m_CommandBarManager).RibbonItems.ContainsKey(control.Id))
 			{
 				// Only button items carry an action. Tabs, groups and popup menus are in the same
@@ -132,13 +132,13 @@ namespace SolneTro
 			}
 		}
 
-		/// <summary>Логика callback-функции для получения изображения кнопки или выпадающего списка.</summary>
+		/// <summary>リボンのコールバック：ボタンまたはメニューの画像を返す。</summary>
 		public stdole.IPictureDisp RibbonCallback_GetImage(Microsoft.Office.Core.IRibbonControl control)
 		{
 			// Controls with no image, such as tabs and groups, return null.
 			stdole.IPictureDisp Image = null;
 
-			// δボタン類の画像を作成
+			// ボタン類の画像を作成
 			if (m_CommandBarManager is RibbonManager && ((RibbonManager)m_CommandBarManager).RibbonItems != null)
 			{
 				System.Collections.Generic.Dictionary<string, RibbonControlBase> dic =
@@ -160,9 +160,7 @@ namespace SolneTro
 
 		#region IDTExtensibility2 メンバ
 
-		/// <summary>Задает рабочую среду Garvenex в первую очередь.
-		/// Для увеличения скорости обработки,
-		/// среда избегает назначения больших блоков кода для этой логики callback-функции.</summary>
+		/// <summary>アドインの読み込み時の処理：Officeアプリケーションとコマンドバー管理オブジェクトを作成する。</summary>
 		public void OnConnection(object application, Extensibility.ext_ConnectMode connectMode, object addInInst, ref Array custom)
 		{
 			// Runs outside the try block, so an exception here is not caught by the error display
@@ -176,14 +174,14 @@ namespace SolneTro
 				// A host that is not a supported Office application gets no command bar, and every
 				// later callback finds m_CommandBarManager null.
 				if (App == null)
-					// Если application не принадлежит Office
+					// Officeアプリケーションでない場合
 					return;
 
 				// A null result also leaves InitializeAddin as a no-op, because it requires a
 				// command bar.
 				m_CommandBarManager = OfficeFactory.CreateCommandBarObject(App);
 				if (m_CommandBarManager == null)
-					// Этот aggin-модуль создает объект, который обрабатывает меню и панель инструментов
+					// コマンドバー管理オブジェクトを作成できない場合
 					return;
 				
 				// 起動時以外で接続された場合はここでアドインを初期化
@@ -197,9 +195,7 @@ namespace SolneTro
 			}
 		}
 		
-		/// <summary>События ОС или событие триггера для надстройки.</summary>
-		/// <param name="disconnectMode">(1)Выгрузка: пользовательский  aggin-модуль выгружен.
-		/// (2)Запуск пользовательского aggin-модуля: применение недопустимо.</param>
+		/// <summary>アドインのアンロード時の処理：コントロールを終了し、共有のデータ管理を破棄する。</summary>
 		public void OnDisconnection(Extensibility.ext_DisconnectMode disconnectMode, ref Array custom)
 		{
 			// Uninitialize the controls before dropping the reference. The field is cleared so
@@ -222,7 +218,7 @@ namespace SolneTro
 		{
 		}
 		
-		/// <summary>Вызывается после того, как отображение ОС завершено.</summary>
+		/// <summary>Officeアプリケーションの起動完了時の処理。</summary>
 		public void OnStartupComplete(ref Array custom)
 		{
 			// メモ：アドイン初期化処理はここに移動します。
@@ -233,34 +229,33 @@ namespace SolneTro
 			InitializeAddin();
 		}
 		
-		/// <summary>Напоминание пользовательской aggin-программе о том,
-		/// что ОС больше не загружается.</summary>
+		/// <summary>Officeアプリケーションの終了開始時の処理。</summary>
 		public void OnBeginShutdown(ref Array custom)
 		{
 		}
 		#endregion
 
 		//--------------------------------------------------
-		//	Реализация других методов
+		//	その他のメソッド
 		//--------------------------------------------------
 		private bool m_bInitializeAddin = false;	// アドイン初期化済みか
 		/// <summary>
 		/// Once set, this flag is never cleared, so a failed environment check disables the add-in
 		/// for the rest of the session.
 		/// </summary>
-		private bool m_bInvalidEnvironment = false;	// Включено должен быть действительная среда。
+		private bool m_bInvalidEnvironment = false;	// 使用環境が無効と判定されたか
 
 		/// <summary>アドイン初期化処理。</summary>
 		private void InitializeAddin()
 		{
-			// Конечный, если аддин недоступен
+			// 使用環境が無効ならば終了
 			if (m_bInvalidEnvironment)
 				return;
 
-			// Выполняется, когда средство управления строкой меню и панель инструментов уже получены.
+			// 未初期化で、コマンドバー管理オブジェクトがある場合に実行
 			if (m_bInitializeAddin == false && m_CommandBarManager != null)
 			{
-				// Создание меню и панели инструментов для пакета обработки
+				// 待機カーソルに変更
 				System.Windows.Forms.Cursor OldCursor =
 					System.Windows.Forms.Cursor.Current;// Saving the Original Cursor
 				// Every return path below restores OldCursor, so any new early return must restore
@@ -268,7 +263,7 @@ namespace SolneTro
 				System.Windows.Forms.Cursor.Current =
 					System.Windows.Forms.Cursors.WaitCursor;
 
-				// Инициализация модуля
+				// データ管理を初期化
 				if (!PlugInDataManager.SingletonPlugInDataManager.Initialize())
 				{
 					// エラー文を表示（継続できないので、アドインを終了）
@@ -279,7 +274,7 @@ namespace SolneTro
 					return;
 				}
 
-				// 環境（レジストリ）ファイルから環境データを読み込むメソッドを追加(Добавление метода для загрузки данных окружения из реестра)
+				// 環境設定ファイルから環境データを読み込む
 				EnvironmentManager.ReadEnvironment();
 				PlugInDataManager.SingletonPlugInDataManager.AutoRotate = EnvironmentManager.AutoRotate;
 

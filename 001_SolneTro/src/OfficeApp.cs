@@ -5,16 +5,15 @@ using Office = Microsoft.Office.Core;
 namespace SolneTro
 {
 	/// <summary>
-	/// Пользовательский интерфейс с ОС Office
 	/// オフィスアプリケーション操作インターフェイス
 	/// </summary>
 	internal abstract class OfficeApp
 	{
 		//--------------------------------------------------
-		//	Объявления
+		//	宣言
 		//--------------------------------------------------
 
-		/// <summary>Тип приложения.</summary>
+		/// <summary>アプリケーションの種類。</summary>
 		public enum AppType
 		{
 			NotSupported = 0,
@@ -23,7 +22,7 @@ namespace SolneTro
 			PowerPoint
 		}
 
-		/// <summary>Тип ОС.</summary>
+		/// <summary>Officeのバージョン。</summary>
 		public enum OfficeVersion
 		{
 			NotSupported = 0,
@@ -33,11 +32,10 @@ namespace SolneTro
 			Office2013 = 2013,
 		}
 		//--------------------------------------------------
-		//	Переменные
+		//	変数
 		//--------------------------------------------------
 		protected string m_BeforePrinterName = "";
 
-		/// <summary>Логика OfficeApp.</summary>
 		public OfficeApp()
 		{
 			// Defaults until a subclass detects the host: one copy and no page range.
@@ -47,7 +45,7 @@ namespace SolneTro
 			m_RangeOfPages = "";
 		}
 		//--------------------------------------------------
-		//	Функция，отвечающая за обработку приложения
+		//	アプリケーション処理関数
 		//--------------------------------------------------
 		protected static OfficeApp.OfficeVersion GetOfficeVersion(string Version)
 		{
@@ -92,18 +90,18 @@ namespace SolneTro
 			
 			bRv = false;
 
-			// 指定したプリンタ名と, Showing Printer Setting Dialog関数から取得できる名前とを比較する //	Устанавливает 渡されたプリンタがデフォルトである場合にtrue
+			// 指定したプリンタ名と, Showing Printer Setting Dialog関数から取得できる名前とを比較する //	渡されたプリンタがアクティブプリンタである場合にtrue
 			try
 			{
 				int stringCmpRet = 0;
 				
 				// This is a prefix test. It matches when activePrinter starts with newPrinter, for
 				// example "P1" against "P1 on Ne01:". A null newPrinter throws and ends in false.
-				stringCmpRet = String.Compare(newPrinter, 0, activePrinter, 0, newPrinter.Length);	// Сравнение промежуточной строки найденного значения и преобразованной строки（массив знаков）
+				stringCmpRet = String.Compare(newPrinter, 0, activePrinter, 0, newPrinter.Length);
 				
-				if (stringCmpRet == 0)	// Если промежуточная строка найденного значения и преобразованная строка（массив знаков）одинаковы
+				if (stringCmpRet == 0)
 				{
-					// Интерпретация PrinterSettings.InstalledPrinters. Установлен ли активный принтер как один из установленных принтеров
+					// PrinterSettings.InstalledPrinters から同じ名前で始まるプリンタとそのポートを集める
 					System.Collections.Generic.Dictionary<string, string> dicInsPrint =
 						new System.Collections.Generic.Dictionary<string, string>();
 					dicInsPrint.Clear();
@@ -194,9 +192,9 @@ namespace SolneTro
 			get{ return m_OfficeVersion; }
 		}
 		
-		protected DocumentChangeEvent m_DocumentChangeEvent;		// Для обработки события изменения может используется то же самое, что и для опции Save.。
-		protected int m_Copies;	//	Количество копий
-		protected string m_RangeOfPages;	//	Спецификация диапазона страниц
+		protected DocumentChangeEvent m_DocumentChangeEvent;		// ドキュメント切り替えイベント
+		protected int m_Copies;	//	部数
+		protected string m_RangeOfPages;	//	ページ範囲指定
 		
 		public abstract object PrintRangeType
 		{
@@ -263,57 +261,56 @@ namespace SolneTro
 		}
 
 		/// <summary>
-		/// Создание нового бланка.
+		/// 新規用紙を作成する。
 		/// </summary>
-		/// <param name="Width">Ширина бланка</param>
-		/// <param name="Length">Высота бланка</param>
-		/// <param name="Vertical">Ориентация（True = Вертикальный, False = Горизонтальный）</param>
+		/// <param name="Width">用紙の幅</param>
+		/// <param name="Length">用紙の長さ</param>
+		/// <param name="Vertical">用紙の方向（True = 縦, False = 横）</param>
 		public abstract void CreateNewPaper(int Width, int Length, bool Vertical);
 
 		/// <summary>
-		/// Панели управления Office приложениями（显示菜单栏和工具栏的管理对象）。
+		/// Officeアプリケーションのコマンドバー（メニューバーとツールバーを管理するオブジェクト）。
 		/// </summary>
 		public abstract Office2000.Core.CommandBars GetCommandBars
 		{
 			get;
 		}
 
-		/// <summary>Проверка перед печатью (принтер, диапазон страниц, размер документа и т.д.;
-		/// зависит от приложения Office).
+		/// <summary>印刷前チェック（プリンタ、ページ範囲、ドキュメントサイズなど。アプリケーションごとに異なる）。
 		/// </summary>
 		/// <param name="bErrMesDisplayed"></param>
 		/// <returns></returns>
 		public abstract bool CheckBeforePrinting(ref bool bErrMesDisplayed);
 
 		/// <summary>
-		/// Принтер по умолчанию, определенный приложениями Office
+		/// Officeアプリケーションのアクティブプリンタを返す
 		/// </summary>
 		/// <returns></returns>
 		public abstract string GetActivePrinter();
 
 		/// <summary>
-		/// Установить принтер по умолчанию для приложения Office。
+		/// Officeアプリケーションのアクティブプリンタを設定する
 		/// </summary>
-		/// <param name="printerName">Имя принтера</param>
+		/// <param name="printerName">プリンタ名</param>
 		public abstract void SetActivePrinter(string printerName);
 
 		/// <summary>
-		/// Сброс принтера по умолчанию（если принтер по умолчанию был установлен явно）。
+		/// アクティブプリンタを元に戻す（変更していた場合）
 		/// </summary>
 		public abstract void ResetActivePrinter();
 
 		/// <summary>
-		/// Печать документа（Выполнение коллекции исполняемых файлов меню печати）。
+		/// ドキュメントを印刷する
 		/// </summary>
 		public abstract void Print();
 
 		/// <summary>
-		/// Возвращает количество страниц в печатном документе（сейчас только Word）。
+		/// 印刷するページ数を返す
 		/// </summary>
 		public abstract int TotalPrintPages();
 
 		/// <summary>
-		/// Получить дескриптор окна активного документа в приложении Office
+		/// アクティブウィンドウのハンドルを返す
 		/// </summary>
 		/// <returns></returns>
 		public abstract System.IntPtr GetActiveWindowHandle
@@ -324,27 +321,27 @@ namespace SolneTro
 		//	初期化・終了処理
 		//--------------------------------------------------
 		
-		/// <summary>Вызывается для инициализации, когда открывается файл Office。</summary>
+		/// <summary>アドイン初期化時に呼ばれ、ドキュメント切り替えイベントを登録する。</summary>
 		public abstract void Initialize();
 
-		/// <summary>Вызывается для обработки завершения, когда файл Office закрывается。</summary>
+		/// <summary>アドイン終了時に呼ばれ、イベント登録を解除する。</summary>
 		public abstract void UnInitialize();
 		
-		/// <summary>For Copies Use when modifying printing。</summary>
+		/// <summary>印刷部数</summary>
 		public int Copies
 		{
 			get{ return m_Copies; }
 			set{ m_Copies = value; }
 		}
 
-		/// <summary>For RangeOfPages Use when modifying printing。</summary>
+		/// <summary>印刷ページ範囲</summary>
 		public string RangeOfPages
 		{
 			get{ return m_RangeOfPages; }
 			set{ m_RangeOfPages = value; }
 		}
 
-		/// <summary>Для обработки события изменения может используется то же самое, что и для опции Save.。</summary>
+		/// <summary>ドキュメント切り替え時に呼ぶハンドラを登録する。</summary>
 		public virtual void RegisterDocumentChangeEvent(DocumentChangeEvent ev)
 		{
 			m_DocumentChangeEvent = ev;

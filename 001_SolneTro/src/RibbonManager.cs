@@ -14,7 +14,7 @@ namespace SolneTro
 		/// Keyed by ribbon control id, because the ribbon callbacks look controls up by
 		/// IRibbonControl.Id. Adding a duplicate id throws.
 		/// </summary>
-		private	Dictionary<string, RibbonControlBase>	m_AllRibbonItems;					// Коллекция GARVENEX
+		private	Dictionary<string, RibbonControlBase>	m_AllRibbonItems;					// GARVENEX のリボンアイテム一覧
 		private	RibbonTabItem	m_RibbonTab;						// タブ
 		private	RibbonGroupItem	m_RibbonGroup_Print;				// コントロールグループ（印刷）
 		private	RibbonGroupItem	m_RibbonGroup_NewPaper;				// コントロールグループ（新規用紙作成）
@@ -35,7 +35,7 @@ namespace SolneTro
 		//--------------------------------------------------
 		//	初期化処理
 		//--------------------------------------------------
-		/// <summary>Логика Ribbon.</summary>
+		/// <summary>リボンのコントロールを作成する。</summary>
 		public override bool Initialize()
 		{
 			// The ribbon callbacks need the saved IRibbonUI, so initialization is refused until
@@ -80,7 +80,7 @@ namespace SolneTro
 
 			// 共通基本処理
 			InitializeCommonComponent();
-			// 環境設定ボタン（Только Popup-меню).
+			// 環境設定ボタン（ポップアップメニュー項目）のアイコン
 			m_EnvironmentSettingButton.Image = PictureHandler.IconToPictureDisp(
 				Resources.IDI_Setting);
 
@@ -107,7 +107,6 @@ namespace SolneTro
 			m_MyRibbon = ribbon;
 		}
 
-		/// <summary>Логика CreateButtonControl.</summary>
 		protected override IAddInButton CreateButtonControl(string ControlID)
 		{
 			// Registration happens at creation, so the ribbon callbacks can resolve the control as
@@ -116,14 +115,12 @@ namespace SolneTro
 			AddRibbonItem(buttonItem);
 			return buttonItem;
 		}
-		/// <summary>Логика CreatePopupMenuControl.</summary>
 		protected override IAddInPopupMenu CreatePopupMenuControl(string ControlID)
 		{
 			RibbonPopupMenu popupControl = new RibbonPopupMenu(ControlID, m_MyRibbon);
 			AddRibbonItem(popupControl);
 			return popupControl;
 		}
-		/// <summary>Логика CreatePopupMenuItemControl.</summary>
 		protected override IAddInPopupMenuItem CreatePopupMenuItemControl(string ControlID, IAddInPopupMenu parent)
 		{
 			RibbonPopupMenuItem popupControl = new RibbonPopupMenuItem(ControlID, m_MyRibbon);
@@ -131,7 +128,6 @@ namespace SolneTro
 			return popupControl;
 		}
 
-		/// <summary>Logika OnRegisterPrintClick.</summary>
 		protected override void OnRegisterPrintClick(IAddInControlBase item)
 		{
 			RibbonButtonItem PrintingButton = item as RibbonButtonItem;
@@ -139,7 +135,6 @@ namespace SolneTro
 				PrintingButton.RegisterClickEvent(
 					new OnClickButton(OnClick_PrintButton));
 		}
-		/// <summary>Логика OnRegisterNewPaperClick.</summary>
 		protected override void OnRegisterNewPaperClick(IAddInControlBase item)
 		{
 			RibbonButtonItem NewPaperButton = item as RibbonButtonItem;
@@ -147,7 +142,6 @@ namespace SolneTro
 				NewPaperButton.RegisterClickEvent(
 					new OnClickButton(OnClick_NewPaperButton));
 		}
-		/// <summary>Logika OnRegisterEnvironmentSettingClick.</summary>
 		protected override void OnRegisterEnvironmentSettingClick(IAddInControlBase item)
 		{
 			// The handler is attached only when the item is a RibbonButtonItem. Any other item
@@ -157,7 +151,6 @@ namespace SolneTro
 				EnvironmentSettingButton.RegisterClickEvent(
 					new OnClickButton(OnClick_EnvironmentSettingButton));
 		}
-		/// <summary>Логика OnRegisterHelpClick.</summary>
 		protected override void OnRegisterHelpClick(IAddInControlBase item)
 		{
 			RibbonButtonItem HelpButton = item as RibbonButtonItem;
@@ -165,7 +158,6 @@ namespace SolneTro
 				HelpButton.RegisterClickEvent(
 					new OnClickButton(OnClick_HelpButton));
 		}
-		/// <summary>Logika OnRegisterVersionClick.</summary>
 		protected override void OnRegisterVersionClick(IAddInControlBase item)
 		{
 			RibbonButtonItem VersionButton = item as RibbonButtonItem;
@@ -216,7 +208,7 @@ namespace SolneTro
 
 		protected override void UpdateAllControls()
 		{
-			// No Change (Only Popup-меню).
+			// No change (popup menu only).
 		}
 	}
 }
