@@ -231,14 +231,7 @@ namespace SolneTro
 		/// </summary>
 		protected static stdole.IPictureDisp GetImage(System.Drawing.Icon icon_resource, int nIconSize)
 		{
-			System.Drawing.Icon icon_image = null;
-
-			icon_image = new System.Drawing.Icon(icon_resource, nIconSize, nIconSize);
-
-			if (icon_image == null)
-				return null;
-			else
-				return PictureHandler.IconToPictureDisp(icon_image);
+			return PictureHandler.IconToPictureDisp(new System.Drawing.Icon(icon_resource, nIconSize, nIconSize));
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace SolneTro
 			Inch = 1,	// inch
 		}
 		/// <summary>
-		/// These settings are process-wide statics; ReadEnvironment overwrites them.
+		/// Process-wide statics. ReadEnvironment overwrites the unit, auto-rotate and wait time; the mode flags it only ever sets to true.
 		/// </summary>
 		private static Unit m_Unit = Unit.Mm;		// 単位系
 		private static bool m_bAutoRotate = true;	// 自動回転

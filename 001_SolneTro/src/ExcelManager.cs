@@ -121,7 +121,7 @@ namespace SolneTro
                 {
                     if (ctrl.Id == XLS_PRINT_MENU_ID)
                     {
-                        if (true == ctrl.Enabled)
+                        if (ctrl.Enabled)
                         {
                             break;
                         }
@@ -186,19 +186,19 @@ namespace SolneTro
             int nOptionCount = m_App.ActivePrinter.Length - printerName.Length;
             string strOption = m_App.ActivePrinter.Substring(nNameLength, nOptionCount);
             string strPort;
-            string strTemp;
+            string strOtherPort;
             foreach (string strName in PrinterSettings.InstalledPrinters)
             {
                 if (strName != printerName)
                 {
                     strPort = GetPortNameUsedInOffice(printerName);
-                    strTemp = GetPortNameUsedInOffice(strName);
+                    strOtherPort = GetPortNameUsedInOffice(strName);
                     // If either port name cannot be found, Excel's printer is left unchanged.
-                    if ((strPort.Length == 0) || (strTemp.Length == 0))
+                    if ((strPort.Length == 0) || (strOtherPort.Length == 0))
                     {
                         break;
                     }
-                    m_App.ActivePrinter = strName + strOption.Replace(strPort, strTemp);
+                    m_App.ActivePrinter = strName + strOption.Replace(strPort, strOtherPort);
                     // Only the first different printer is tried, whether or not the assignment
                     // succeeds.
                     break;
@@ -227,16 +227,8 @@ namespace SolneTro
             // The copy count is passed to PrintOut as uint; a negative m_Copies would wrap around
             // to a very large value.
             uint nCopies = (uint)m_Copies;
-            object oPrintVersion = Type.Missing;
             // The last PrintOut argument is true only on Office 2007 and later.
-            if (m_OfficeVersion >= OfficeApp.OfficeVersion.Office2007)
-            {
-                oPrintVersion = true;
-            }
-            else
-            {
-                oPrintVersion = false;
-            }
+            object oPrintVersion = m_OfficeVersion >= OfficeApp.OfficeVersion.Office2007;
             // Every sheet that prints is fitted, as TotalPrintPages counts one page a sheet. A chart
             // sheet is not a Worksheet and already prints on one page.
             Excel.Sheets printSheets = (m_PrintRangeType == ExcelPrintRangeType.AllBook) ? m_App.ActiveWorkbook.Sheets : m_App.ActiveWindow.SelectedSheets;
@@ -347,8 +339,7 @@ namespace SolneTro
             get
             {
                 int nWidth, nHeight;
-                // GetPaperSize takes its arguments as height first, then width, which is the
-                // opposite of the local variable names, so the values swap places here.
+                // GetPaperSize returns the height first, then the width.
                 GetPaperSize(out nHeight, out nWidth);
                 if (Vertical)
                 {
@@ -380,7 +371,7 @@ namespace SolneTro
         {
             nWidth = 0;
             nHeight = 0;
-            Excel.Worksheet wsSheet = ((Excel.Workbook)m_App.ActiveWorkbook).ActiveSheet as Excel.Worksheet;
+            Excel.Worksheet wsSheet = m_App.ActiveWorkbook.ActiveSheet as Excel.Worksheet;
             int nPaperSize = (int)wsSheet.PageSetup.PaperSize;
             PlugInDataManager.SingletonPlugInDataManager.DrvSpec.ToPageSizeName(nPaperSize, out nHeight, out nWidth);
             // If the current driver cannot resolve a nonzero paper code, each supported printer is
@@ -416,18 +407,9 @@ namespace SolneTro
         {
             get
             {
-                bool retVertical = false;
-                Excel.Worksheet wsSheet = ((Excel.Workbook)m_App.ActiveWorkbook).ActiveSheet as Excel.Worksheet;
+                Excel.Worksheet wsSheet = m_App.ActiveWorkbook.ActiveSheet as Excel.Worksheet;
                 // Any orientation other than xlPortrait counts as landscape.
-                if (wsSheet.PageSetup.Orientation == Excel.XlPageOrientation.xlPortrait)
-                {
-                    retVertical = true;
-                }
-                else
-                {
-                    retVertical = false;
-                }
-                return retVertical;
+                return wsSheet.PageSetup.Orientation == Excel.XlPageOrientation.xlPortrait;
             }
         }
 

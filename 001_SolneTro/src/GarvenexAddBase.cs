@@ -36,7 +36,7 @@ namespace SolneTro
         bk_ink_error = 30,
         cutter_cover_open,
         mainte_tank2_error = 34,
-        mainte_tank_error = 45,         // ErrorCodeValue new in 8.3.0
+        mainte_tank_error = 45,         // 廃液タンクエラー
         command_error = 36,
         rear_cover_open = 37,
         ims_gain_error,
@@ -49,7 +49,7 @@ namespace SolneTro
         ink_error2,
         option_error,
         option_error2,
-        maitenance_error = 65,       // ErrorCodeValue new in 7.3.0
+        maitenance_error = 65,       // メンテナンスエラー
         option_error3,
         option_error4,
         memory_error = 72,

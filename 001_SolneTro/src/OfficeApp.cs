@@ -104,7 +104,6 @@ namespace SolneTro
 					// PrinterSettings.InstalledPrinters から同じ名前で始まるプリンタとそのポートを集める
 					System.Collections.Generic.Dictionary<string, string> dicInsPrint =
 						new System.Collections.Generic.Dictionary<string, string>();
-					dicInsPrint.Clear();
 					// Installed printers sharing the same prefix are collected with their ports.
 					// Two printers named "P1" and "P1 (Copy)" would both be collected.
 					foreach (String printer in PrinterSettings.InstalledPrinters)
@@ -164,7 +163,7 @@ namespace SolneTro
 				
 				// Get value "Printer name" to "Name"
 				Win32Helper.GetProfileString(
-					"Devices", pPrinterName, "ERROR", strbPrinterPort,(uint) 256);
+					"Devices", pPrinterName, "ERROR", strbPrinterPort, 256);
 				
 				// Delete Printer Driver from value acquired
 				return strbPrinterPort.ToString().Substring(strWinspool.Length);

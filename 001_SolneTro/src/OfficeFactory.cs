@@ -17,7 +17,7 @@ namespace SolneTro
         /// オフィスアプリケーションを指定してOfficeAppを取得します。
         /// </summary>
         /// <param name="application">オフィスアプリケーション。</param>
-        /// <returns>指定したオフィスアプリケーションのSolneTro。</returns>
+        /// <returns>指定したオフィスアプリケーションのOfficeApp。</returns>
         public static OfficeApp CreateOfficeAppObject(object application)
 		{
 			OfficeApp app = null;
@@ -52,7 +52,7 @@ namespace SolneTro
             CommandBarManager bar = null;
 
 			//Officeバージョンごとに、生成するCommandBarManagerを変更
-			if ((int)app.Version >= 2007)
+			if (app.Version >= OfficeApp.OfficeVersion.Office2007)
 			{
 				// 対象がVersion2007以上
                 // リボン対応

@@ -112,14 +112,11 @@ namespace SolneTro
         {
             int FromPage = -1;
             int ToPage = -1;
-            uint Copies = (uint)m_Copies;
-            // msoFalse is 0, so ~msoFalse is -1, which is the value of msoTrue.
-            Office91.MsoTriState PrintInBG = ~Office91.MsoTriState.msoFalse;
+            Office91.MsoTriState PrintInBG = Office91.MsoTriState.msoTrue;
             // Every print option changed below is saved here and restored in the finally block,
             // even when printing fails or is abandoned.
             PP.PpPrintRangeType OldPrintRangeType = m_App.ActivePresentation.PrintOptions.RangeType;
             Dictionary<int, int> sourcePageList = new Dictionary<int, int>();
-            sourcePageList.Clear();
             foreach (PP.PrintRange printRange in m_App.ActivePresentation.PrintOptions.Ranges)
             {
                 // Ranges are keyed by start slide. Two existing ranges with the same start throw
@@ -137,10 +134,10 @@ namespace SolneTro
             m_App.ActivePresentation.PrintOptions.PrintColorType = OldPrintColorType;
             // When Version is 2010 or later, background printing is off for this job; otherwise it
             // is on. The saved setting is restored in finally.
-            if ((int)Version >= 2010) {
+            if (Version >= OfficeVersion.Office2010) {
                 m_App.ActivePresentation.PrintOptions.PrintInBackground = Office91.MsoTriState.msoFalse;
             } else {
-                m_App.ActivePresentation.PrintOptions.PrintInBackground = ~Office91.MsoTriState.msoFalse;
+                m_App.ActivePresentation.PrintOptions.PrintInBackground = Office91.MsoTriState.msoTrue;
             }
 
             try
@@ -161,7 +158,6 @@ namespace SolneTro
                         int pageStart = 0;
                         int pageEnd = 0;
                         Dictionary<int, int> addPageList = new Dictionary<int, int>();
-                        addPageList.Clear();
                         foreach (string wkPage in pageArr) {
                             wkArr = wkPage.Split(sepHyphen);
                             if (wkArr.Length == 1)
@@ -198,11 +194,7 @@ namespace SolneTro
                     }
                 }
                 // Errors from PrintOut reach the caller after the finally block has run.
-                m_App.ActivePresentation.PrintOut(FromPage, ToPage, string.Empty, (int)Copies, PrintInBG);
-            }
-            catch
-            {
-                throw;
+                m_App.ActivePresentation.PrintOut(FromPage, ToPage, string.Empty, m_Copies, PrintInBG);
             }
             finally {
                 // Restores in the same order as setup: range type, then ranges rebuilt from the
@@ -218,7 +210,6 @@ namespace SolneTro
                 m_App.ActivePresentation.PrintOptions.PrintColorType = OldPrintColorType;
                 m_App.ActivePresentation.PrintOptions.PrintInBackground = OldPrintInBackground;
             }
-            return;
         }
 
         public override int MinWidth
@@ -275,37 +266,30 @@ namespace SolneTro
         /// </summary>
         public override void CreateNewPaper(int Width, int Length, bool Vertical)
         {
-            // 1連目新規作成
-            m_App.Presentations.Add(~Office91.MsoTriState.msoFalse);
+            // プレゼンテーションを新規作成
+            m_App.Presentations.Add(Office91.MsoTriState.msoTrue);
             // スライドを1ページ追加します。
             m_App.ActivePresentation.Slides.Add(1, PP.PpSlideLayout.ppLayoutTitle);
-            // パネルステータス
-            m_App.ActivePresentation.PageSetup.SlideWidth = (float)((double)Width * 72.0 / 254.0);
-            m_App.ActivePresentation.PageSetup.SlideHeight = (float)((double)Length * 72.0 / 254.0);
+            // スライドサイズを設定
+            m_App.ActivePresentation.PageSetup.SlideWidth = (float)(Width * 72.0 / 254.0);
+            m_App.ActivePresentation.PageSetup.SlideHeight = (float)(Length * 72.0 / 254.0);
         }
         public override int PaperWidth
         {
             // Converts points back to 0.1 mm, adding 0.5 before truncation to round to the nearest
             // unit: 595.28 pt * 254 / 72 = 2100.0, giving 2100.
-            get { return (int)(((float)m_App.ActivePresentation.PageSetup.SlideWidth * 254.0f / 72.0f) + 0.5); }
+            get { return (int)((m_App.ActivePresentation.PageSetup.SlideWidth * 254.0f / 72.0f) + 0.5); }
         }
         public override int PaperHeight
         {
-            get { return (int)(((float)m_App.ActivePresentation.PageSetup.SlideHeight * 254.0f / 72.0f) + 0.5); }
+            get { return (int)((m_App.ActivePresentation.PageSetup.SlideHeight * 254.0f / 72.0f) + 0.5); }
         }
         public override bool Vertical 
         {
             get 
             {
                 // A square slide counts as landscape.
-                if (m_App.ActivePresentation.PageSetup.SlideWidth >= m_App.ActivePresentation.PageSetup.SlideHeight)
-                {
-                    return false;
-                }
-                else
-                {
-                    return true;
-                }
+                return m_App.ActivePresentation.PageSetup.SlideWidth < m_App.ActivePresentation.PageSetup.SlideHeight;
             }
         }
         #endregion

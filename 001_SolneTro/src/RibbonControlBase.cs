@@ -46,11 +46,11 @@ namespace SolneTro
         {
             get
             {
-                return m_TooltibText;
+                return m_TooltipText;
             }
             set
             {
-                m_TooltibText = value;
+                m_TooltipText = value;
                 InvalidateControl();
             }
         }
@@ -95,7 +95,7 @@ namespace SolneTro
         /// <summary>
         /// ツールチップ
         /// </summary>
-        private String m_TooltibText = "";
+        private String m_TooltipText = "";
         /// <summary>
         /// 可視化又は非可視化
         /// </summary>

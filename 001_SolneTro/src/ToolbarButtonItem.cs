@@ -128,7 +128,7 @@ namespace SolneTro
             // button is kept.
             if (item is Microsoft.Office.Core.CommandBarButton)
             {
-                m_item = (Microsoft.Office.Core.CommandBarButton)item;
+                m_item = item;
                 this.InstanceId = m_item.InstanceId;
             }
 
@@ -166,10 +166,10 @@ namespace SolneTro
             if (m_Action != null && m_CommandBar!=null) {
                 // The no-customize bit is cleared while the action runs; the masks leave the other
                 // protection bits untouched.
-                m_CommandBar.Protection = (Office2000.Core.MsoBarProtection)((int)m_CommandBar.Protection & ~(int)Office2000.Core.MsoBarProtection.msoBarNoCustomize);
+                m_CommandBar.Protection = m_CommandBar.Protection & ~Office2000.Core.MsoBarProtection.msoBarNoCustomize;
                 m_Action(Ctrl, ref CancelDefault);
                 // The bit is set again afterwards, whether or not it was set before the click.
-                m_CommandBar.Protection = (Office2000.Core.MsoBarProtection)((int)m_CommandBar.Protection | (int)Office2000.Core.MsoBarProtection.msoBarNoCustomize);
+                m_CommandBar.Protection = m_CommandBar.Protection | Office2000.Core.MsoBarProtection.msoBarNoCustomize;
             }
         }
     }

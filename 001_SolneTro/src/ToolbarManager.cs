@@ -26,7 +26,7 @@ namespace SolneTro
 
         /// <summary>
         /// The list of registry values that are read at startup and written back at shutdown; a key
-        /// added here also needs a case in SetPlugInData and in GetInstanceData.
+        /// added here also needs a case in SetPlugInData and in GetPlugInData.
         /// </summary>
         private readonly String[] tblPlugInSettings = new String[]{ 
             KEY_SHOW_TOOLBAR,
@@ -95,14 +95,14 @@ namespace SolneTro
             // Each Office application gets its own registry subkey under the plug-in path.
             m_RegPlugInPath = REG_PLUGIN_PATH + @"\" + m_OfficeApp.ApplicationType;
             uint nValue;
-            foreach (string strType in this.tblPlugInSettings)
+            foreach (string strKey in this.tblPlugInSettings)
             {
                 nValue = 0;
-                if (RegistryManager.CheckSetting(m_RegPlugInPath, strType, out nValue))
+                if (RegistryManager.CheckSetting(m_RegPlugInPath, strKey, out nValue))
                 {
                     // Values missing from the registry keep the defaults set in the field
                     // initialisers.
-                    SetPlugInData(strType, nValue);
+                    SetPlugInData(strKey, nValue);
                 }
             }
         }
@@ -137,16 +137,16 @@ namespace SolneTro
         private void UnInitializeToolbarPos()
         {
             uint nValue = 0;
-            foreach (string strType in this.tblPlugInSettings)
+            foreach (string strKey in this.tblPlugInSettings)
             {
                 nValue = 0;
-                if (GetInstanceData(strType, ref nValue))
+                if (GetPlugInData(strKey, ref nValue))
                 {
-                    RegistryManager.SaveSettings(m_RegPlugInPath, strType, nValue);
+                    RegistryManager.SaveSettings(m_RegPlugInPath, strKey, nValue);
                 }
             }
         }
-        private bool GetInstanceData(String key, ref uint value)
+        private bool GetPlugInData(String key, ref uint value)
         {
             bool bRet = true;
             switch (key)
@@ -188,8 +188,7 @@ namespace SolneTro
             int nIndex = 1;
             ((ToolbarItemBase)m_PrintButton).Move(++nIndex);
             ((ToolbarItemBase)m_PrintButton).BeginGroup = true;
-            // The new paper button is left out of place in Excel, because CreateNewPaper does
-            // nothing there.
+            // Excel has no new-paper button (InitializeCommonComponent does not create one).
             if (SolneTro.OfficeApp.AppType.Excel != m_OfficeApp.ApplicationType)
             {
                 ((ToolbarItemBase)m_NewPaperButton).Move(++nIndex);

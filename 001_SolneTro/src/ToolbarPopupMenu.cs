@@ -33,9 +33,8 @@ namespace SolneTro
             {
                 if (m_item is Microsoft.Office.Core.CommandBarPopup)
                 {
-                    // Returns null unless the control is a popup. The cast goes through object to
-                    // cross between the two interop type sets.
-                    return ((Office2000.Core.CommandBarPopup)(object)m_item).Controls;
+                    // Returns null unless the control is a popup.
+                    return ((Office2000.Core.CommandBarPopup)m_item).Controls;
                 }
                 return null;
             }

@@ -120,11 +120,11 @@ namespace SolneTro
             // m_BeforePrinterName is not recorded, because the printer does not change.
             if ( CheckActivePrinterWithPort( m_App.ActivePrinter, printerName ) )
             {
-                foreach (string system in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+                foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
                 {
-                    if ( system != printerName )
+                    if ( printer != printerName )
                     {
-                        objWordBasic.GetType().InvokeMember( "FilePrintSetup", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, objWordBasic, new object[] { system, 1 }, null, null, new string[] { "Printer", "DoNotSetAsSysDefault" } );
+                        objWordBasic.GetType().InvokeMember( "FilePrintSetup", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, objWordBasic, new object[] { printer, 1 }, null, null, new string[] { "Printer", "DoNotSetAsSysDefault" } );
                         break;
                     }
                 }
@@ -160,17 +160,10 @@ namespace SolneTro
             object wdAll = missing;
             object copies = m_Copies;
             object oTrue = true;
-            try
-            {
-                // The arguments follow PrintOut's positional order; copies and pages go in their
-                // slots and the other values are fixed. A failure during printing reaches the
-                // caller, which reports it.
-                m_App.ActiveDocument.PrintOut( ref oFalse, ref oFalse, ref wdRange, ref missing, ref missing, ref missing, ref wdSelected, ref copies, ref pages, ref wdAll, ref oFalse, ref oTrue, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing );
-            }
-            catch
-            {
-                throw;
-            }
+            // The arguments follow PrintOut's positional order; copies and pages go in their
+            // slots and the other values are fixed. A failure during printing reaches the
+            // caller, which reports it.
+            m_App.ActiveDocument.PrintOut( ref oFalse, ref oFalse, ref wdRange, ref missing, ref missing, ref missing, ref wdSelected, ref copies, ref pages, ref wdAll, ref oFalse, ref oTrue, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing );
         }
 
         public override int MinWidth
@@ -321,15 +314,15 @@ namespace SolneTro
             else if (m_PrintRangeType == Office2000.Word.WdPrintOutRange.wdPrintRangeOfPages)
             {
                 int iPrintCnt = 0;
-                char[] charSerapators = new char[] { ',' };
+                char[] charSeparators = new char[] { ',' };
                 char[] charRange = new char[] { '-' };
                 // The range text is split on commas, and each part is either a single page or
                 // "a-b". For example, "1,3-5" counts 1 + 3 = 4. Reversed ranges count the same
                 // because Abs is used.
-                string[] Separator = m_RangeOfPages.Split(charSerapators);
+                string[] Parts = m_RangeOfPages.Split(charSeparators);
                 string[] Range = null;
 
-                foreach( string Text in Separator )
+                foreach( string Text in Parts )
                 {
                     Range = Text.Split( charRange );
                     if( Range.Length == 1 )
